@@ -1,0 +1,60 @@
+using UnityEngine;
+using Obvobex.Vizio.Runtime;
+
+namespace Unify
+{
+    [VisualLogicBlockDescription( "Create a Rect in the Center of Screen frome another Rect. \n --> Dana Morel <--" )]
+    [VisualLogicBlock( "Corner Of Screen", "Unify/Rect" )]
+    public class CornerRect : LogicBlock
+    {
+        /// <summary>
+        /// TopLeft has no branch, so the rect is returned unchanged.
+        /// </summary>
+        public enum where { TopRight, TopLeft, BottomRight, BottomLeft}
+
+        [Parameter( VariableType.Input, typeof(where), Name = "Where" )]
+        public Variable inWhere;
+
+        [Parameter( VariableType.Input, typeof(Rect), Name = "Rect" )]
+        public Variable inRect;
+
+        [Parameter( VariableType.Output, typeof(Rect), Name = "Result" )]
+        public Variable outRect;
+
+        [EntryTrigger( title: "Put in corner" )]
+        public void Corner()
+        {
+            // Exit fires before the result is written, so blocks on Exit read the previous Result.
+            ActivateTrigger( "Exit" );
+            if ( inRect.Value == null ) {
+                return;
+            }
+
+            Rect R = (Rect)inRect.Value;
+            where W = (where)inWhere.Value;
+
+            if ( W == where.BottomLeft ) {
+                R.x =  R.x;
+                // Rect y is taken as the margin from the chosen edge: y 10, height 50 on a 600
+                // high screen gives 540.
+                R.y = Screen.height - R.y - R.height;
+            }
+            else if ( W == where.BottomRight ) {
+                // x as a margin from the right: x 10, width 100 on an 800 wide screen gives 690.
+                R.x = Screen.width - R.x - R.width;
+                R.y = Screen.height - R.y - R.height;
+            }
+            else if ( W == where.TopRight ) {
+                R.x = Screen.width - R.x - R.width;
+                R.y = R.y;
+            }
+  
+            outRect.Value = R;
+        }
+
+        public override void OnInitializeDefaultData()
+        {
+            RegisterOutputTrigger( "Exit" );
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace Unify
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class SaveLoad : MonoBehaviour
+    {
+  
+    }
+}

@@ -1,0 +1,85 @@
+using Obvobex.Vizio.Runtime;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Similar to RotateTo but incredibly less expensive for usage inside the Update function or similar looping situations involving a `live` set of changing values. Does not utilize an EaseType. FULL customization options.
+/// </summary>
+[VisualLogicBlockDescription("Similar to RotateTo but incredibly less expensive for usage "+
+    "inside the Update function or similar looping situations involving a `live` set of changing values. "+
+    "Does not utilize an EaseType. FULL customization options.")]
+[VisualLogicBlock("iTween.RotateUpdate", "iTween", ParentName = "iTweenRotate")]
+public class iTweenRotateUpdate : LogicBlock
+{
+    #region Parameters
+    [Parameter(VariableType.In, typeof(GameObject), Name = "target")]
+    public Variable target;
+    [Parameter(VariableType.Out, typeof(string), Name = "Error message")]
+    public Variable error;
+    #endregion Parameters
+    #region Triggers
+    [EntryTrigger("In")]
+	public void In()
+    {
+	    // No update runs without a GameObject target; the Error trigger reports it instead.
+	    GameObject go = target.Value as GameObject;
+        if (go == null)
+        {
+            error.Value = "target is null";
+            ActivateTrigger("Error");
+            return;
+        }
+        // A new table is built on every call, so values that change between calls are picked up
+        // each time.
+        Hashtable args = new Hashtable();
+        // Every variable kept by Refresh becomes a named argument. Hashtable.Add throws if two
+        // share a name.
+        foreach (var parameter in _parametres)
+        {
+            args.Add(parameter.Name, parameter.Value);
+        }
+        // The target goes in as its own argument, so Refresh keeps it out of args.
+        iTween.RotateUpdate(target.Value as GameObject, args);
+        // Clears any message left by an earlier failed call.
+        error.Value = "";
+		ActivateTrigger("Out");
+    }
+    #endregion
+
+    public override void OnInitializeDefaultData()
+    {
+		RegisterOutputTrigger("Out");
+		RegisterOutputTrigger("Error");
+    }
+
+    //Список переменных, задействованных в Entry trigger
+    List<Variable> _parametres = new List<Variable>();
+
+    /// <summary>
+    /// Builds the argument list once at startup; variables added later are not sent until Refresh
+    /// runs again.
+    /// </summary>
+    public override void Awake()
+    {
+        Refresh();
+    }
+
+    /// <summary>
+    /// Освежить список переменных задействованных в Entry table. исключая Target
+    /// </summary>
+    public void Refresh()
+    {
+        // Clearing first keeps repeated calls from adding the same variable twice, which would
+        // make Add throw in In.
+        _parametres.Clear();
+        foreach (Variable var in this.variables)
+        {
+            // Variables named "error" or "target" are skipped; everything else is sent to iTween.
+            if (var.Name != "error" && var.Name != "target")
+            {
+                _parametres.Add(var);
+            }
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using Obvobex.Vizio.Runtime;
+using UnityEngine;
+
+/// <summary>
+/// Changes a GameObject`s scale over time. MINIMUM customization options.
+/// </summary>
+[VisualLogicBlockDescription("Changes a GameObject`s scale over time. MINIMUM customization options.")]
+[VisualLogicBlock("iTween.ScaleTo", "iTween", ParentName = "iTweenScale")]
+public class iTweenScaleTo2 : LogicBlock
+{
+    #region Parameters
+    [Parameter(VariableType.In, typeof(GameObject), Name = "target")]
+    public Variable target;
+    [Parameter(VariableType.In, typeof(Vector3), Name = "scale")]
+    public Variable scale;
+    [Parameter(VariableType.In, typeof(float), Name = "time")]
+    public Variable time;
+    [Parameter(VariableType.Out, typeof(string), Name = "Error message")]
+    public Variable error;
+    #endregion Parameters
+    #region Triggers
+    [EntryTrigger("In")]
+	public void In()
+    {
+	    // No tween starts without a GameObject target; the Error trigger reports it instead.
+	    GameObject go = target.Value as GameObject;
+        if (go == null)
+        {
+            error.Value = "target is null";
+            ActivateTrigger("Error");
+            return;
+        }
+
+        // Unboxing throws if scale is not a Vector3 or time is not a float, and then neither
+        // trigger fires.
+        iTween.ScaleTo(target.Value as GameObject, (Vector3)scale.Value, (float)time.Value);
+        // Clears any message left by an earlier failed call before Out fires.
+        error.Value = "";
+		ActivateTrigger("Out");
+    }
+    #endregion
+
+    public override void OnInitializeDefaultData()
+    {
+		RegisterOutputTrigger("Out");
+		RegisterOutputTrigger("Error");
+    }
+   
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+using System;
+using Obvobex.Vizio.Runtime;
+using Obvobex.Vizio.Example;
+
+[VisualLogicBlock("Garbage", "Quavoto Blocks", ParentName = "Collector")]
+public class Garbagecollector : LogicBlock {
+
+    public override void OnInitializeDefaultData()
+    {
+        RegisterOutputTrigger("Out");
+    }
+
+    [EntryTrigger("In")]
+    public void In()
+    {
+
+        // Forces a blocking full collection, which can stall the current frame.
+        GC.Collect();
+
+        ActivateTrigger("Out");
+    }
+}

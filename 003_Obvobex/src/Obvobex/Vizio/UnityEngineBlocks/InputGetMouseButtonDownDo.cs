@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+using Obvobex.Vizio.Runtime;
+
+namespace Obvobex.Vizio.UnityEngineBlocks
+{
+	[VisualLogicBlock("GetMouseButtonDown", "UnityEngine/Input", ParentName = "Input Do")]
+	public class InputGetMouseButtonDownDo : LogicBlock
+	{
+		#region Parameters
+		[Parameter(VariableType.In, typeof(Int32), Name = "button")]
+		public Variable buttonIn;
+		[Parameter(VariableType.Out, typeof(Int32), Name = "button")]
+		public Variable buttonOut;
+		[Parameter(VariableType.Out, typeof(bool), Name = "result")]
+		public Variable result;
+		#endregion Parameters
+
+		#region Logic Triggers
+		public override void OnInitializeDefaultData()
+		{
+			RegisterOutputTrigger("TRUE");
+			RegisterOutputTrigger("FALSE");
+		}
+		
+		[EntryTrigger]
+		public void In()
+		{
+			// True only on the frame the button goes down; 0 is left, 1 right, 2 middle.
+			result.Value = Input.GetMouseButtonDown((Int32)buttonIn.Value);
+			buttonOut.Value = buttonIn.Value;
+			// result is written before branching, so blocks on either trigger can read it.
+			if((bool)result.Value) {
+				ActivateTrigger();
+			}
+			else {
+				ActivateTrigger("FALSE");
+			}
+		}
+		#endregion
+	}
+}

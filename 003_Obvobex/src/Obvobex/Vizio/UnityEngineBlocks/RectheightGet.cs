@@ -1,0 +1,34 @@
+using UnityEngine;
+using Obvobex.Vizio.Runtime;
+
+namespace Obvobex.Vizio.UnityEngineBlocks
+{
+	/// <summary>
+	/// Reads a Rect's height. It has no Error trigger, so an unset or mistyped input throws.
+	/// </summary>
+	[VisualLogicBlock( "height", "UnityEngine/Rect", ParentName = "Rect Get" )]
+	public class RectheightGet : LogicBlock
+	{
+		[Parameter( VariableType.Input, typeof(UnityEngine.Rect), Name = "Rect" )]
+		public Variable RectIn;
+
+		[Parameter( VariableType.Output, typeof( System.Single ), Name = "height" )]
+		public Variable heightOut;
+
+		public override void OnInitializeDefaultData()
+		{
+			RegisterOutputTrigger( "Exit" );
+		}
+
+		[EntryTrigger]
+		public void In()
+		{
+			UnityEngine.Rect value = (UnityEngine.Rect)RectIn.Value;
+			heightOut.Value = value.height;
+			ActivateTrigger();
+			// Fires the custom triggers after Exit, as GetUseCustomTriggers turns them on.
+			ActivateCustomTriggers();
+		}
+		public override bool GetUseCustomTriggers(){ return true; }
+	}
+}
