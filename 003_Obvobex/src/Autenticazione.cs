@@ -3,7 +3,6 @@ using Obvobex.Vizio.Runtime;
 using GooglePlayGames;
 
 using UnityEngine.SocialPlatforms;
-using Obvobex.Vizio.Example;
 
 
 [VisualLogicBlock("Log Out", "Quavoto Blocks", ParentName = "LogOUT")]

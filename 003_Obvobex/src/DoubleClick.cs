@@ -1,5 +1,4 @@
 using Obvobex.Vizio.Runtime;
-using Obvobex.Vizio.Example;
 using UnityEngine;
 
 

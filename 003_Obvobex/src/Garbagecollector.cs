@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using Obvobex.Vizio.Runtime;
-using Obvobex.Vizio.Example;
 
 [VisualLogicBlock("Garbage", "Quavoto Blocks", ParentName = "Collector")]
 public class Garbagecollector : LogicBlock {
