@@ -12,14 +12,16 @@ using Object = UnityEngine.Object;
 static class Program
 {
     static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
-    static readonly List<string> named = new List<string>();
+    static readonly List<GameObject> named = new List<GameObject>();
+    static readonly List<Action> every = new List<Action>();
+    static readonly List<Func<string>> shown = new List<Func<string>>();
 
     static int Main(string[] args)
     {
         CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = Inv;
         if (args.Length < 2)
         {
-            Console.WriteLine("usage: <Block> <entry|-> [name=value ...] [frames=N] [dt=S] [repeat=true] [input:NAME=value] [pref:KEY=value]");
+            Console.WriteLine("usage: <Block> <entry|-> [name=value ...] [frames=N] [dt=S] [repeat=true] [input:NAME=value] [pref:KEY=value] [signin=false]");
             return 2;
         }
         var type = Assembly.Load("Blocks").GetTypes().FirstOrDefault(t => typeof(LogicBlock).IsAssignableFrom(t)
@@ -35,6 +37,7 @@ static class Program
         int frames = 0;
         float dt = 0.02f;
         bool repeat = false;
+        var inputs = new List<(string name, string[] values)>();
         foreach (var arg in args.Skip(2))
         {
             int eq = arg.IndexOf('=');
@@ -42,26 +45,30 @@ static class Program
             if (name == "frames") frames = int.Parse(text, Inv);
             else if (name == "dt") dt = float.Parse(text, Inv);
             else if (name == "repeat") repeat = bool.Parse(text);
+            else if (name == "signin") GooglePlayGames.PlayGamesPlatform.FailSignIn = !bool.Parse(text);
             else if (name.StartsWith("pref:")) SetPref(name.Substring(5), text);
-            else if (name.StartsWith("input:")) SetInput(name.Substring(6), text);
-            else SetVariable(block, name, text);
+            else if (name.StartsWith("input:")) inputs.Add((name.Substring(6), text.Trim('[', ']').Split(';')));
+            else if (!Member(block, name, text)) SetVariable(block, name, text);
         }
         graph.Fired += (b, trigger) => Console.WriteLine("-> " + trigger);
+        // input:NAME=[a;b;...] gives frame i the i-th value, the last one held.
+        Action<int> hold = i => inputs.ForEach(p => SetInput(p.name, p.values[Math.Min(i, p.values.Length - 1)]));
+        hold(0);
         graph.Play();
         if (args[1] != "-")
         {
             block.Enter(args[1]);
             if (repeat) graph.ConnectUpdate(block, args[1]);
         }
-        for (int i = 0; i < frames; i++) Simulator.Frame(dt);
+        for (int i = 0; i < frames; i++) { hold(i); Simulator.Frame(dt); every.ForEach(a => a()); }
         foreach (var v in block.variables)
             Console.WriteLine((v.Label == v.Name ? v.Name : v.Label + " (" + v.Name + ")") + " = " + Show(v.Value));
-        foreach (var name in named.Distinct())
+        foreach (var go in named.Distinct())
         {
-            var go = GameObject.Find(name);
-            Console.WriteLine(go == null ? "@" + name + " destroyed" : "@" + name + " position " + go.transform.position
+            Console.WriteLine(go == null ? "@" + go.name + " destroyed" : "@" + go.name + " position " + go.transform.position
                 + " euler " + go.transform.eulerAngles + " scale " + go.transform.localScale + " active " + go.activeSelf);
         }
+        foreach (var line in shown) Console.WriteLine(line());
         foreach (var pref in PlayerPrefs.Entries) Console.WriteLine("pref " + pref.Key + " = " + Show(pref.Value));
         return 0;
     }
@@ -79,11 +86,35 @@ static class Program
     {
         bool held;
         KeyCode key;
-        if (name == "mouse") Simulator.SetMousePosition((Vector3)Parse(text, typeof(Vector3)));
+        if (name == "mouse") Simulator.SetMousePosition((Vector2)Parse(text, typeof(Vector2)));
         else if (name.StartsWith("mouse") && char.IsDigit(name[5])) Simulator.SetMouseButton(name[5] - '0', bool.Parse(text));
         else if (!bool.TryParse(text, out held)) Simulator.SetAxis(name, float.Parse(text, Inv));
         else if (Enum.TryParse(name, true, out key)) Simulator.SetKey(key, held);
         else Simulator.SetButton(name, held);
+    }
+
+    /// <summary>ROOT.a.b=value, ROOT a pin or @name:Type (that component of the object, added if missing): an empty
+    /// value prints the member at the end; else a field or property is set, a method called with it every played frame.</summary>
+    static bool Member(LogicBlock block, string path, string text)
+    {
+        int dot = path.IndexOf('.', path.LastIndexOf(')') + 1);
+        var pin = dot < 0 ? null : block.variables.FirstOrDefault(v => v.Name == path.Substring(0, dot) || v.Label == path.Substring(0, dot));
+        if (dot < 0 || (pin == null && path[0] != '@')) return false;
+        var names = path.Substring(dot + 1).Split('.');
+        Func<object> owner = () => names.Take(names.Length - 1).Aggregate(pin != null ? pin.Value : Named(path.Substring(1, dot - 1), typeof(Component)), Read);
+        if (text == "") { shown.Add(() => path + " = " + Show(Read(owner(), names.Last()))); return true; }
+        object o = owner();
+        var m = o.GetType().GetMember(names.Last())[0];
+        if (m is MethodInfo mi) { var arg = new[] { Parse(text, mi.GetParameters()[0].ParameterType) }; every.Add(() => mi.Invoke(o, arg)); }
+        else if (m is FieldInfo f) f.SetValue(o, Parse(text, f.FieldType));
+        else ((PropertyInfo)m).SetValue(o, Parse(text, ((PropertyInfo)m).PropertyType));
+        return true;
+    }
+
+    static object Read(object o, string member)
+    {
+        var m = o.GetType().GetMember(member)[0];
+        return m is FieldInfo f ? f.GetValue(o) : ((PropertyInfo)m).GetValue(o);
     }
 
     static void SetVariable(LogicBlock block, string name, string text)
@@ -133,11 +164,12 @@ static class Program
     /// its Transform, as a component of the pin's type, or as a new asset of the pin's type.</summary>
     static object Named(string text, Type type)
     {
-        int paren = text.IndexOf('(');
+        int colon = text.IndexOf(':'), paren = text.IndexOf('(');
+        if (colon >= 0) { type = typeof(Component).Assembly.GetType("UnityEngine." + text.Substring(colon + 1)); text = text.Substring(0, colon); }
         string name = paren < 0 ? text : text.Substring(0, paren);
         if (type.IsArray) type = type.GetElementType();
-        named.Add(name);
         var go = GameObject.Find(name) ?? new GameObject(name);
+        named.Add(go);
         if (paren >= 0) go.transform.position = (Vector3)Parse(text.Substring(paren), typeof(Vector3));
         if (type == typeof(Transform)) return go.transform;
         if (typeof(Component).IsAssignableFrom(type)) return go.GetComponent(type) ?? go.AddComponent(type);
@@ -152,7 +184,7 @@ static class Program
 
     static string Show(object value)
     {
-        if (value is Array a && !(value is string)) return "[" + string.Join("; ", a.Cast<object>().Select(Show)) + "]";
+        if (value is System.Collections.IList a) return "[" + string.Join("; ", a.Cast<object>().Select(Show)) + "]";
         return value == null ? "null" : Convert.ToString(value, Inv);
     }
 }

@@ -37,8 +37,8 @@ namespace Unify
             out_targets.Value = (Transform[])TransformArrayVar;
 
             if ( TransformArrayVar == null || TransformArrayVar.Length==0 ) {
-                ActivateTrigger( "Error" );
                 error.Value = "Targets is null";
+                ActivateTrigger( "Error" );
                 return;
             }
 

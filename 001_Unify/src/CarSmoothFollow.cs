@@ -51,7 +51,7 @@ namespace Unify {
 		[Parameter(VariableType.In, typeof(float), Name = "Distance Multiplier")]
 		public Variable _distanceMultiplier;
 
-		[Parameter(VariableType.Out, typeof(float), Name = "Error")]
+		[Parameter(VariableType.Out, typeof(string), Name = "Error")]
 		public Variable error;
 
 

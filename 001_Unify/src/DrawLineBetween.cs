@@ -25,8 +25,8 @@ namespace Unify
         {
             if (_targets.Value == null)
             {
-                ActivateTrigger("Error");
                 error.Value = "Targets is null";
+                ActivateTrigger("Error");
                 return;
             }
             // Cast to Array rather than Transform[] so the length and elements can be read without
@@ -35,8 +35,8 @@ namespace Unify
             // A line needs two vertices; fewer stops here before the LineRenderer is touched.
             if(tras.Length < 2)
             {
-                ActivateTrigger("Error");
                 error.Value = "There must be at least 2 target";
+                ActivateTrigger("Error");
                 return;
             }
 

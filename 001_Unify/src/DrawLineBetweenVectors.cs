@@ -31,8 +31,8 @@ namespace Unify
         {
             if (_targets.Value == null)
             {
-                ActivateTrigger("Error");
                 error.Value = "Targets is null";
+                ActivateTrigger("Error");
                 return;
             }
             // A Vector3[] is read through Array, which boxes each element on GetValue.
@@ -40,8 +40,8 @@ namespace Unify
             // Fewer than two points cannot form a segment, so the block reports an error instead.
             if(tras.Length < 2)
             {
-                ActivateTrigger("Error");
                 error.Value = "There must be at least 2 target";
+                ActivateTrigger("Error");
                 return;
             }
 

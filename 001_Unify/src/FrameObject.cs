@@ -22,7 +22,7 @@ namespace Unify
 		public Variable _outTarget;
 		
 		//Error
-		[Parameter(VariableType.Output, typeof(bool), Name="Error")]
+		[Parameter(VariableType.Output, typeof(string), Name="Error")]
 		public Variable error;
         
 
@@ -59,6 +59,7 @@ namespace Unify
             camera.position = focusPos;
 
             _outTarget.Value=target;
+            ActivateTrigger("Done");
         }
 
         public override void OnInitializeDefaultData()

@@ -35,9 +35,9 @@ namespace Unify
             {
                 if (tran == null)
                 {
-                    ActivateTrigger("Error");
                     // The number is 1 for From and 2 for To.
                     error.Value = "Target " + i + "is null";
+                    ActivateTrigger("Error");
                     return;
                 }
                 i++;

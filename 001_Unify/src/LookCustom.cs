@@ -66,8 +66,8 @@ namespace Unify
             Transform TransformVar = ( Transform )_target.Value;
 
             if ( TransformVar == null ) {
-                ActivateTrigger( "Error" );
                 error.Value = "Target is null";
+                ActivateTrigger( "Error" );
                 return;
             }
 

@@ -86,7 +86,7 @@ namespace Unify
 
             // At Speed 5 and 60 fps, each call moves about 0.083 units. A step of at most twice
             // Pick Distance cannot hop back and forth across a point without picking it.
-            tr.Translate(moveDirection * (float)_speed.Value * Time.deltaTime);
+            tr.Translate(moveDirection * (float)_speed.Value * Time.deltaTime, Space.World);
 
             outMovedirecion.Value = moveDirection;
             outCurPoint.Value = path[curPoint];

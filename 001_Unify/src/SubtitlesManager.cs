@@ -28,7 +28,7 @@ namespace Unify {
 		
 		/// <summary>
 		/// Lookup order is the cached instance, then any instance in the scene, then an object
-		/// named GameManager, which is created with the component if absent.
+		/// named GameManager, which is created if absent and given the component if it lacks it.
 		/// </summary>
 		public static void Find()
 		{
@@ -39,6 +39,7 @@ namespace Unify {
 				GameObject _myGo = null;
 				if ((_myGo= GameObject.Find("GameManager")) == null)_myGo = new GameObject("GameManager",typeof(SubtitlesManager));
 	            me = _myGo.GetComponent<SubtitlesManager>();
+	            if (me == null) me = (SubtitlesManager)_myGo.AddComponent(typeof(SubtitlesManager));
 	        }
 	        
         }
@@ -57,7 +58,7 @@ namespace Unify {
 			me.fadeTime = time;
 		}
 		
-		void Start(){
+		void Awake(){
 			Find();
 			if (guiText == null)
 			{

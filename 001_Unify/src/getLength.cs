@@ -32,8 +32,8 @@ namespace Unify
         {
             if (inArray.Value == null)
             {
-                ActivateTrigger("Error");
                 error.Value = "Array is empty";
+                ActivateTrigger("Error");
                 return;
             }
             Array a = (Array)inArray.Value;

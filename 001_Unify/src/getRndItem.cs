@@ -27,8 +27,8 @@ namespace Unify
             // length 0.
             if (inArray.Value == null)
             {
-                ActivateTrigger("Error");
                 error.Value = "Array is empty";
+                ActivateTrigger("Error");
                 return;
             }
             Array a = (Array)inArray.Value;

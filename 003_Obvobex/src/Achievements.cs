@@ -6,8 +6,9 @@ public class Achievements : Obvobex.Vizio.Runtime.LogicBlock
 	{
 
 			// Opens the achievements screen of the active social platform. The call returns before
-			// the screen closes.
+			// the screen closes, and Out fires right away.
 			UnityEngine.Social.ShowAchievementsUI();
+			this.ActivateTrigger("Out");
         	
 		
 	}

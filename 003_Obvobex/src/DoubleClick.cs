@@ -43,12 +43,14 @@ public class DoubleClick : LogicBlock
         {
             dclick = false;
         }
-      // A release more than catchTime after its press clears the count. Only presses released
-      // within catchTime build up to 2.
+      // A release more than catchTime after its press clears the count, the charge and the saved
+      // power. Only presses released within catchTime build up to 2.
       if ((Input.GetMouseButtonUp (0)) == true && Time.time - lastClickTime > (float)catchTime.Value)
         {
             dclick = false;
             clicks = 0;
+            inizio = 0;
+            PlayerPrefs.SetInt("potenza", 0);
         }
 
         if(clicks == 2)

@@ -19,20 +19,22 @@ public class ScreenPointToVector3 : Obvobex.Vizio.Runtime.LogicBlock
 		// the cast to succeed.
 		UnityEngine.Ray myray = ((UnityEngine.Camera)inCamera.Value).ScreenPointToRay(UnityEngine.Input.mousePosition);
 		UnityEngine.RaycastHit hit = new UnityEngine.RaycastHit();
+		bool found = UnityEngine.Physics.Raycast (myray, out hit);
+
+		// Hit and the camera are written before either trigger fires. On a miss Hit holds a
+		// default RaycastHit with no collider.
+		Hit.Value = hit;
+		outCamera.Value = inCamera.Value;
 
 		// Exit fires only on a hit, after Pos is set. Error fires without touching Pos, so Pos
 		// keeps its previous value.
-		if (UnityEngine.Physics.Raycast (myray, out hit)) {
+		if (found) {
 			Pos.Value = hit.point;
 			ActivateTrigger ("Exit");
 
 		} else {
 			ActivateTrigger ("Error");
 		}
-
-		// On a miss Hit holds a default RaycastHit with no collider.
-		Hit.Value = hit;
-		outCamera.Value = inCamera.Value;
 	}
 
 	public override void OnInitializeDefaultData ()

@@ -42,21 +42,21 @@ namespace GooglePlayGames
 
         public void ReportScore(long score, string board, Action<bool> callback)
         {
-            Console.WriteLine("PlayGames ReportScore " + board + " " + score);
+            Console.WriteLine("PlayGames ReportScore " + board + " " + score + " answered " + user.authenticated);
             if (user.authenticated) Scores[board] = score;
             callback(user.authenticated);
         }
 
         public void ReportProgress(string achievement, double progress, Action<bool> callback)
         {
-            Console.WriteLine("PlayGames ReportProgress " + achievement + " " + progress);
+            Console.WriteLine("PlayGames ReportProgress " + achievement + " " + progress + " answered " + user.authenticated);
             if (user.authenticated) Progress[achievement] = progress;
             callback(user.authenticated);
         }
 
         public void IncrementAchievement(string achievement, int steps, Action<bool> callback)
         {
-            Console.WriteLine("PlayGames IncrementAchievement " + achievement + " " + steps);
+            Console.WriteLine("PlayGames IncrementAchievement " + achievement + " " + steps + " answered " + user.authenticated);
             if (user.authenticated)
             {
                 int total;

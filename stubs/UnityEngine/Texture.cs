@@ -18,6 +18,9 @@ namespace UnityEngine
             pixels = new Color[width * height];
         }
 
+        // A 1x1 texture for the example host's @name asset (made by reflection).
+        Texture2D() : this(1, 1) { }
+
         // Coordinates outside the texture wrap round (Unity's default repeat mode).
         int Index(int x, int y)
         {

@@ -66,6 +66,7 @@ public class InstanceProjectile : Obvobex.Vizio.Runtime.LogicBlock
 					// Outputs are set before Success fires, so blocks chained to Success can read
 					// the new instance.
 					outObject.Value =(UnityEngine.Rigidbody)inObject.Value;
+					outSpeed.Value = inSpeed.Value;
 					
 					//Output Success if we get here.
 					ActivateTrigger("Success");
