@@ -168,17 +168,17 @@ static class Program
         if (colon >= 0) { type = typeof(Component).Assembly.GetType("UnityEngine." + text.Substring(colon + 1)); text = text.Substring(0, colon); }
         string name = paren < 0 ? text : text.Substring(0, paren);
         if (type.IsArray) type = type.GetElementType();
-        var go = GameObject.Find(name) ?? new GameObject(name);
-        named.Add(go);
-        if (paren >= 0) go.transform.position = (Vector3)Parse(text.Substring(paren), typeof(Vector3));
-        if (type == typeof(Transform)) return go.transform;
-        if (typeof(Component).IsAssignableFrom(type)) return go.GetComponent(type) ?? go.AddComponent(type);
-        if (typeof(Object).IsAssignableFrom(type) && !type.IsAssignableFrom(typeof(GameObject)))
+        if (typeof(Object).IsAssignableFrom(type) && !typeof(Component).IsAssignableFrom(type) && !type.IsAssignableFrom(typeof(GameObject)))
         {
             var asset = (Object)Activator.CreateInstance(type, true);
             asset.name = name;
             return asset;
         }
+        var go = GameObject.Find(name) ?? new GameObject(name);
+        named.Add(go);
+        if (paren >= 0) go.transform.position = (Vector3)Parse(text.Substring(paren), typeof(Vector3));
+        if (type == typeof(Transform)) return go.transform;
+        if (typeof(Component).IsAssignableFrom(type)) return go.GetComponent(type) ?? go.AddComponent(type);
         return go;
     }
 
