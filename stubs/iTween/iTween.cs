@@ -160,19 +160,22 @@ public partial class iTween : MonoBehaviour
 
     public static void Init(GameObject target) { target.AddComponent<iTween>(); }
 
-    public static void MoveTo(GameObject target, Vector3 position, float time) { MoveTo(target, Hash("position", position, "time", time)); }
-    public static void MoveTo(GameObject target, Hashtable args) { Launch(target, Args(args), "move", "to"); }
-    public static void MoveFrom(GameObject target, Vector3 position, float time) { MoveFrom(target, Hash("position", position, "time", time)); }
-    public static void MoveFrom(GameObject target, Hashtable args)
+    /// <summary>Jumps the property to the given value (or x/y/z), then tweens it back to where it was.</summary>
+    static void From(GameObject target, Hashtable args, string key, string family, Func<Transform, Vector3> get, Action<Transform, Vector3> set)
     {
         Hashtable a = Args(args);
         Transform t = target.transform;
-        Vector3 back = t.position;
-        t.position = Axes(a, "position", back);
+        Vector3 back = get(t);
+        set(t, Axes(a, key, back));
         Drop(a, "x", "y", "z");
-        a["position"] = back;
-        Launch(target, a, "move", "from");
+        a[key] = back;
+        Launch(target, a, family, "from");
     }
+
+    public static void MoveTo(GameObject target, Vector3 position, float time) { MoveTo(target, Hash("position", position, "time", time)); }
+    public static void MoveTo(GameObject target, Hashtable args) { Launch(target, Args(args), "move", "to"); }
+    public static void MoveFrom(GameObject target, Vector3 position, float time) { MoveFrom(target, Hash("position", position, "time", time)); }
+    public static void MoveFrom(GameObject target, Hashtable args) { From(target, args, "position", "move", t => t.position, (t, v) => t.position = v); }
     public static void MoveAdd(GameObject target, Vector3 amount, float time) { MoveAdd(target, Hash("amount", amount, "time", time)); }
     public static void MoveAdd(GameObject target, Hashtable args) { Launch(target, Args(args), "move", "add"); }
     public static void MoveBy(GameObject target, Vector3 amount, float time) { MoveBy(target, Hash("amount", amount, "time", time)); }
@@ -181,16 +184,7 @@ public partial class iTween : MonoBehaviour
     public static void RotateTo(GameObject target, Vector3 rotation, float time) { RotateTo(target, Hash("rotation", rotation, "time", time)); }
     public static void RotateTo(GameObject target, Hashtable args) { Launch(target, Args(args), "rotate", "to"); }
     public static void RotateFrom(GameObject target, Vector3 rotation, float time) { RotateFrom(target, Hash("rotation", rotation, "time", time)); }
-    public static void RotateFrom(GameObject target, Hashtable args)
-    {
-        Hashtable a = Args(args);
-        Transform t = target.transform;
-        Vector3 back = t.eulerAngles;
-        t.eulerAngles = Axes(a, "rotation", back);
-        Drop(a, "x", "y", "z");
-        a["rotation"] = back;
-        Launch(target, a, "rotate", "from");
-    }
+    public static void RotateFrom(GameObject target, Hashtable args) { From(target, args, "rotation", "rotate", t => t.eulerAngles, (t, v) => t.eulerAngles = v); }
     public static void RotateAdd(GameObject target, Vector3 amount, float time) { RotateAdd(target, Hash("amount", amount, "time", time)); }
     public static void RotateAdd(GameObject target, Hashtable args) { Launch(target, Args(args), "rotate", "add"); }
     public static void RotateBy(GameObject target, Vector3 amount, float time) { RotateBy(target, Hash("amount", amount, "time", time)); }
@@ -199,16 +193,7 @@ public partial class iTween : MonoBehaviour
     public static void ScaleTo(GameObject target, Vector3 scale, float time) { ScaleTo(target, Hash("scale", scale, "time", time)); }
     public static void ScaleTo(GameObject target, Hashtable args) { Launch(target, Args(args), "scale", "to"); }
     public static void ScaleFrom(GameObject target, Vector3 scale, float time) { ScaleFrom(target, Hash("scale", scale, "time", time)); }
-    public static void ScaleFrom(GameObject target, Hashtable args)
-    {
-        Hashtable a = Args(args);
-        Transform t = target.transform;
-        Vector3 back = t.localScale;
-        t.localScale = Axes(a, "scale", back);
-        Drop(a, "x", "y", "z");
-        a["scale"] = back;
-        Launch(target, a, "scale", "from");
-    }
+    public static void ScaleFrom(GameObject target, Hashtable args) { From(target, args, "scale", "scale", t => t.localScale, (t, v) => t.localScale = v); }
     public static void ScaleAdd(GameObject target, Vector3 amount, float time) { ScaleAdd(target, Hash("amount", amount, "time", time)); }
     public static void ScaleAdd(GameObject target, Hashtable args) { Launch(target, Args(args), "scale", "add"); }
     public static void ScaleBy(GameObject target, Vector3 amount, float time) { ScaleBy(target, Hash("amount", amount, "time", time)); }
