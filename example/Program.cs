@@ -21,7 +21,7 @@ static class Program
         CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = Inv;
         if (args.Length < 2)
         {
-            Console.WriteLine("usage: <Block> <entry|-> [name=value ...] [frames=N] [dt=S] [repeat=true] [input:NAME=value] [pref:KEY=value] [signin=false]");
+            Console.WriteLine("usage: <Block> <entry|-> [name=value ...] [frames=N] [dt=S] [repeat=true] [input:NAME=value] [pref:KEY=value] [signin=true|false]");
             return 2;
         }
         var type = Assembly.Load("Blocks").GetTypes().FirstOrDefault(t => typeof(LogicBlock).IsAssignableFrom(t)
@@ -45,7 +45,7 @@ static class Program
             if (name == "frames") frames = int.Parse(text, Inv);
             else if (name == "dt") dt = float.Parse(text, Inv);
             else if (name == "repeat") repeat = bool.Parse(text);
-            else if (name == "signin") GooglePlayGames.PlayGamesPlatform.FailSignIn = !bool.Parse(text);
+            else if (name == "signin") SignIn(bool.Parse(text));
             else if (name.StartsWith("pref:")) SetPref(name.Substring(5), text);
             else if (name.StartsWith("input:")) inputs.Add((name.Substring(6), text.Trim('[', ']').Split(';')));
             else if (!Member(block, name, text)) SetVariable(block, name, text);
@@ -71,6 +71,13 @@ static class Program
         foreach (var line in shown) Console.WriteLine(line());
         foreach (var pref in PlayerPrefs.Entries) Console.WriteLine("pref " + pref.Key + " = " + Show(pref.Value));
         return 0;
+    }
+
+    /// <summary>signin=true signs the local player in first, as the game does at start; false makes sign-in fail.</summary>
+    static void SignIn(bool ok)
+    {
+        GooglePlayGames.PlayGamesPlatform.FailSignIn = !ok;
+        if (ok) Social.localUser.Authenticate(success => { });
     }
 
     static void SetPref(string key, string text)
