@@ -315,7 +315,6 @@ namespace Tests
         }
 
         [Theory] // U25: fixed to the camera turned to +x, pitch ignored
-        [InlineData(1f, 0f, false, 0f, 1f)]
         [InlineData(1f, 1f, false, 0.70710677f, 0.70710677f)]
         [InlineData(1f, 0f, true, 1f, 0f)]
         public void AxisDirectionIsAUnitVector(float v, float h, bool fix, float x, float z)

@@ -191,7 +191,6 @@ namespace Tests
         [InlineData(typeof(iTweenShakeScale), "scale", new[] { 1f, 1, 0 })]
         public void PunchAndShakeStayWithinAmountAndEndAtTheStart(Type type, string prop, float[] amount)
         {
-            UnityEngine.Random.seed = 7;
             var b = Block(type, box, Opts(type, "amount", amount, 1f));
             Run(b, "In");
             Assert.Equal(new[] { "Out" }, b.FiredTriggers);

@@ -22,8 +22,6 @@ namespace UnityEngine
 
         public AnimationClip GetClip(string name) { AnimationClip c; return clips.TryGetValue(name, out c) ? c : null; }
 
-        public bool Play() { return clip != null && Play(clip.name); }
-
         // Plays the named clip alone (Unity's default StopSameLayer); false when there is no such clip.
         public bool Play(string animation)
         {
@@ -31,8 +29,6 @@ namespace UnityEngine
             playing = new HashSet<string> { animation };
             return true;
         }
-
-        public void Stop() { playing = new HashSet<string>(); }
 
         public void Stop(string name)
         {
@@ -55,7 +51,5 @@ namespace UnityEngine
         public void SetBool(string name, bool value) { Set(name, value); }
         public int GetInteger(string name) { return Get<int>(name); }
         public void SetInteger(string name, int value) { Set(name, value); }
-        public float GetFloat(string name) { return Get<float>(name); }
-        public void SetFloat(string name, float value) { Set(name, value); }
     }
 }

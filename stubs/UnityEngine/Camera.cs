@@ -7,9 +7,7 @@ namespace UnityEngine
     {
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
         public int cullingMask { get; set; } = -1;
-        public float depth { get; set; } = -1f;
         public float aspect => (float)Screen.width / Screen.height;
 
         public static Camera main => Simulator.objects.Where(g => g.activeInHierarchy && g.tag == "MainCamera")

@@ -21,8 +21,6 @@ namespace UnityEngine
             }
         }
 
-        public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-
         internal bool IsActive() { return this != null && enabled && gameObject.activeInHierarchy; }
 
         // The largest component of the lossy scale: how much a sphere's radius grows in the world.
@@ -39,7 +37,6 @@ namespace UnityEngine
         public float radius = 0.5f;
         public Vector3 WorldCenter { get { return transform.TransformPoint(center); } }
         public float WorldRadius { get { return radius * ScaleFactor(); } }
-        public override Bounds bounds { get { return new Bounds(WorldCenter, Vector3.one * (2 * WorldRadius)); } }
     }
 
     [Flags]
@@ -62,18 +59,10 @@ namespace UnityEngine
     {
         public Vector3 center;
         public float radius = 0.5f;
-        public float height = 2f;
         public bool isGrounded;
-        public Vector3 velocity;
-        public CollisionFlags collisionFlags;
 
         // Every SphereCollider a Move touches, with the controller that touched it (the visual-logic runtime listens here).
         public static event Action<CharacterController, ControllerColliderHit> Hit;
-
-        public override Bounds bounds
-        {
-            get { float w = 2 * radius * ScaleFactor(); return new Bounds(transform.TransformPoint(center), new Vector3(w, height * ScaleFactor(), w)); }
-        }
 
         // Moves by motion; the plane y = 0 stops a downward move, then each SphereCollider the controller overlaps is reported.
         public CollisionFlags Move(Vector3 motion)
@@ -83,7 +72,6 @@ namespace UnityEngine
             CollisionFlags flags = CollisionFlags.None;
             if (motion.y < 0 && p.y <= 0) { p.y = 0; flags |= CollisionFlags.Below; }
             transform.position = p;
-            velocity = Time.deltaTime > 0 ? (p - start) / Time.deltaTime : Vector3.zero;
             Vector3 me = transform.TransformPoint(center);
             float myRadius = radius * ScaleFactor();
             foreach (SphereCollider s in Object.FindObjectsOfType<SphereCollider>())
@@ -103,7 +91,6 @@ namespace UnityEngine
                 gameObject.SendMessage("OnControllerColliderHit", hit, SendMessageOptions.DontRequireReceiver);
                 if (Hit != null) Hit(this, hit);
             }
-            collisionFlags = flags;
             isGrounded = (flags & CollisionFlags.Below) != 0;
             return flags;
         }
@@ -114,10 +101,6 @@ namespace UnityEngine
         public Collider collider;
         public Vector3 point;
         public Vector3 normal;
-        public Vector3 forwardDir;
-        public Vector3 sidewaysDir;
-        public float force;
-        public float forwardSlip;
         public float sidewaysSlip;
     }
 
@@ -126,13 +109,9 @@ namespace UnityEngine
         public Vector3 center;
         public float radius = 0.5f;
         public float suspensionDistance = 0.3f;
-        public float motorTorque;
-        public float brakeTorque;
         public float steerAngle;
         // Read-only in Unity; a field here so a test or the host can spin the wheel.
         public float rpm;
-
-        public bool isGrounded { get { WheelHit hit; return GetGroundHit(out hit); } }
 
         // The ground is the plane y = 0: touched while the wheel centre is within radius + suspension above it.
         public bool GetGroundHit(out WheelHit hit)
@@ -142,8 +121,6 @@ namespace UnityEngine
             if (c.y > radius + suspensionDistance) return false;
             hit.point = new Vector3(c.x, 0, c.z);
             hit.normal = Vector3.up;
-            hit.forwardDir = transform.forward;
-            hit.sidewaysDir = transform.right;
             return true;
         }
     }

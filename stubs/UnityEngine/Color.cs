@@ -14,22 +14,12 @@ namespace UnityEngine
         public static Color black => new Color(0f, 0f, 0f, 1f);
         public static Color clear => new Color(0f, 0f, 0f, 0f);
         public static Color red => new Color(1f, 0f, 0f, 1f);
-        public static Color green => new Color(0f, 1f, 0f, 1f);
-        public static Color blue => new Color(0f, 0f, 1f, 1f);
         public static Color cyan => new Color(0f, 1f, 1f, 1f);
-
-        public static Color Lerp(Color a, Color b, float t)
-        {
-            t = Mathf.Clamp01(t);
-            return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
-        }
 
         public static Color operator +(Color a, Color b) => new Color(a.r + b.r, a.g + b.g, a.b + b.b, a.a + b.a);
         public static Color operator -(Color a, Color b) => new Color(a.r - b.r, a.g - b.g, a.b - b.b, a.a - b.a);
-        public static Color operator *(Color a, Color b) => new Color(a.r * b.r, a.g * b.g, a.b * b.b, a.a * b.a);
         public static Color operator *(Color a, float f) => new Color(a.r * f, a.g * f, a.b * f, a.a * f);
         public static Color operator *(float f, Color a) => a * f;
-        public static Color operator /(Color a, float f) => new Color(a.r / f, a.g / f, a.b / f, a.a / f);
         public static bool operator ==(Color a, Color b) =>
             (a.r - b.r) * (a.r - b.r) + (a.g - b.g) * (a.g - b.g) + (a.b - b.b) * (a.b - b.b) + (a.a - b.a) * (a.a - b.a) < 1E-10f;
         public static bool operator !=(Color a, Color b) => !(a == b);

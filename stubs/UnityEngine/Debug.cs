@@ -10,18 +10,13 @@ namespace UnityEngine
         public static readonly List<string> Lines = new List<string>();
 
         public static void Log(object message) => Write("Log: " + message);
-        public static void Log(object message, Object context) => Log(message);
         public static void LogWarning(object message) => Write("Warning: " + message);
-        public static void LogWarning(object message, Object context) => LogWarning(message);
         public static void LogError(object message) => Write("Error: " + message);
         public static void LogError(object message, Object context) => LogError(message);
 
         public static void DrawLine(Vector3 start, Vector3 end) => DrawLine(start, end, Color.white);
         public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration = 0f, bool depthTest = true) =>
             Write("DrawLine: " + start + " -> " + end + " " + color);
-        public static void DrawRay(Vector3 start, Vector3 dir) => DrawLine(start, start + dir);
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration = 0f, bool depthTest = true) =>
-            DrawLine(start, start + dir, color);
 
         static void Write(string line)
         {

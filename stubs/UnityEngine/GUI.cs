@@ -4,12 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class GUIStyle
-    {
-        public string name = "";
-        public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { name = other.name; }
-    }
+    public class GUIStyle { }
 
     public static class GUI
     {
@@ -50,15 +45,12 @@ namespace UnityEngine
         public static bool Button(Rect position, Texture image) { return Clicked(Record("Button", position, null, image)); }
         public static bool Button(Rect position, Texture image, GUIStyle style) { return Button(position, image); }
 
-        public static void Label(Rect position, string text) { Record("Label", position, text); }
         public static void Label(Rect position, Texture image) { Record("Label", position, null, image); }
         public static void Box(Rect position, string text) { Record("Box", position, text); }
         public static void Box(Rect position, string text, GUIStyle style) { Box(position, text); }
 
         public static int SelectionGrid(Rect position, int selected, Texture[] images, int xCount) { return Grid(position, selected, images == null ? 0 : images.Length, xCount, "[" + (images == null ? 0 : images.Length) + " images]"); }
         public static int SelectionGrid(Rect position, int selected, Texture[] images, int xCount, GUIStyle style) { return SelectionGrid(position, selected, images, xCount); }
-        public static int SelectionGrid(Rect position, int selected, string[] texts, int xCount) { return Grid(position, selected, texts == null ? 0 : texts.Length, xCount, texts == null ? "" : string.Join("|", texts)); }
-        public static int SelectionGrid(Rect position, int selected, string[] texts, int xCount, GUIStyle style) { return SelectionGrid(position, selected, texts, xCount); }
 
         // xCount cells a row, as many rows as the items need; a click in a cell chooses it.
         static int Grid(Rect position, int selected, int count, int xCount, string text)

@@ -8,7 +8,6 @@ namespace UnityEngine
         public string text = "";
         public int fontSize;
         public Color color = Color.white;
-        public Vector2 pixelOffset;
         Material mat;
         // Made on first use; a clone shares it with its original.
         public Material material { get { return mat ?? (mat = new Material()); } set { mat = value; } }

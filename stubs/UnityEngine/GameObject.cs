@@ -10,7 +10,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelfValue = true;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, new Type[0]) { }
         public GameObject(string name, params Type[] components)
         {
@@ -29,7 +28,6 @@ namespace UnityEngine
         public bool activeInHierarchy => activeSelfValue && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
         [Obsolete("GameObject.active is obsolete. Use GameObject.SetActive(), GameObject.activeSelf or GameObject.activeInHierarchy.")]
         public bool active { get => activeSelf; set => SetActive(value); }
-        public bool CompareTag(string tag) => this.tag == tag;
 
         public void SetActive(bool value)
         {
@@ -54,11 +52,7 @@ namespace UnityEngine
 
         public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
-        public Component GetComponent(string type) => components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == type);
         public Component[] GetComponents(Type type) => components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray();
-        public T[] GetComponents<T>() => GetComponents(typeof(T)).Cast<T>().ToArray();
-        public Component GetComponentInChildren(Type type) => GetComponentsInChildren(type).FirstOrDefault();
-        public T GetComponentInChildren<T>() => (T)(object)GetComponentInChildren(typeof(T));
         public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
         {
             if (!includeInactive && !activeInHierarchy) return new Component[0];
@@ -66,9 +60,6 @@ namespace UnityEngine
         }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => GetComponentsInChildren(typeof(T), includeInactive).Cast<T>().ToArray();
 
-        public void SendMessage(string methodName) => SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
-        public void SendMessage(string methodName, object value) => SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
-        public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool received = false;
@@ -79,17 +70,11 @@ namespace UnityEngine
         }
 
         public static GameObject Find(string name) => Simulator.objects.FirstOrDefault(g => !g.destroyed && g.activeInHierarchy && g.name == name);
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-        public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
         public static GameObject[] FindGameObjectsWithTag(string tag) => Simulator.objects.Where(g => !g.destroyed && g.activeInHierarchy && g.tag == tag).ToArray();
 
         public Rigidbody rigidbody => GetComponent<Rigidbody>();
         public Collider collider => GetComponent<Collider>();
         public Camera camera => GetComponent<Camera>();
         public GUIText guiText => GetComponent<GUIText>();
-        public GUITexture guiTexture => GetComponent<GUITexture>();
-        public Renderer renderer => GetComponent<Renderer>();
-        public AudioSource audio => GetComponent<AudioSource>();
-        public Animation animation => GetComponent<Animation>();
     }
 }

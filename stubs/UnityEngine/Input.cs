@@ -11,34 +11,18 @@ namespace UnityEngine
         internal static readonly HashSet<string> buttons = new HashSet<string>();
         internal static Vector3 mousePositionValue;
         static readonly HashSet<KeyCode> lastKeys = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>(), keysUp = new HashSet<KeyCode>();
-        static readonly HashSet<string> lastButtons = new HashSet<string>(), buttonsDown = new HashSet<string>(), buttonsUp = new HashSet<string>();
-
-        static readonly Dictionary<string, KeyCode> names = new Dictionary<string, KeyCode>
-        {
-            ["space"] = KeyCode.Space, ["return"] = KeyCode.Return, ["enter"] = KeyCode.KeypadEnter, ["escape"] = KeyCode.Escape,
-            ["tab"] = KeyCode.Tab, ["backspace"] = KeyCode.Backspace, ["delete"] = KeyCode.Delete,
-            ["up"] = KeyCode.UpArrow, ["down"] = KeyCode.DownArrow, ["left"] = KeyCode.LeftArrow, ["right"] = KeyCode.RightArrow,
-            ["left alt"] = KeyCode.LeftAlt, ["right alt"] = KeyCode.RightAlt, ["left ctrl"] = KeyCode.LeftControl,
-            ["right ctrl"] = KeyCode.RightControl, ["left shift"] = KeyCode.LeftShift, ["right shift"] = KeyCode.RightShift,
-            ["mouse 0"] = KeyCode.Mouse0, ["mouse 1"] = KeyCode.Mouse1, ["mouse 2"] = KeyCode.Mouse2,
-        };
 
         public static Vector3 mousePosition => mousePositionValue;
         public static bool multiTouchEnabled { get; set; } = true;
 
         public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out var v) ? v : 0f;
-        public static float GetAxisRaw(string axisName) => GetAxis(axisName);
 
         public static bool GetButton(string buttonName) => buttons.Contains(buttonName);
-        public static bool GetButtonDown(string buttonName) => buttonsDown.Contains(buttonName);
-        public static bool GetButtonUp(string buttonName) => buttonsUp.Contains(buttonName);
 
         public static bool GetKey(KeyCode key) => keys.Contains(key);
         public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
         public static bool GetKeyUp(KeyCode key) => keysUp.Contains(key);
         public static bool GetKey(string name) => GetKey(ToKeyCode(name));
-        public static bool GetKeyDown(string name) => GetKeyDown(ToKeyCode(name));
-        public static bool GetKeyUp(string name) => GetKeyUp(ToKeyCode(name));
 
         public static bool GetMouseButton(int button) => GetKey(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonDown(int button) => GetKeyDown(KeyCode.Mouse0 + button);
@@ -47,23 +31,19 @@ namespace UnityEngine
         static KeyCode ToKeyCode(string name)
         {
             string n = name.ToLowerInvariant();
-            if (names.TryGetValue(n, out var k)) return k;
             if (n.Length == 1 && n[0] >= 'a' && n[0] <= 'z') return KeyCode.A + (n[0] - 'a');
-            if (n.Length == 1 && n[0] >= '0' && n[0] <= '9') return KeyCode.Alpha0 + (n[0] - '0');
             throw new ArgumentException("Input Key named: " + name + " is unknown");
         }
 
         internal static void BeginFrame()
         {
             Edges(keys, lastKeys, keysDown, keysUp);
-            Edges(buttons, lastButtons, buttonsDown, buttonsUp);
         }
 
         internal static void EndFrame()
         {
-            keysDown.Clear(); keysUp.Clear(); buttonsDown.Clear(); buttonsUp.Clear();
+            keysDown.Clear(); keysUp.Clear();
             lastKeys.Clear(); lastKeys.UnionWith(keys);
-            lastButtons.Clear(); lastButtons.UnionWith(buttons);
         }
 
         static void Edges<T>(HashSet<T> now, HashSet<T> last, HashSet<T> down, HashSet<T> up)

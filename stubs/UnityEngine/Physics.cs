@@ -28,13 +28,11 @@ namespace UnityEngine
     {
         public const int IgnoreRaycastLayer = 1 << 2;
         public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;
-        public const int AllLayers = -1;
-        public static Vector3 gravity = new Vector3(0, -9.81f, 0);
         static readonly HashSet<(Collider, Collider)> ignored = new HashSet<(Collider, Collider)>();
 
         static Physics()
         {
-            Simulator.Resetting += () => { ignored.Clear(); gravity = new Vector3(0, -9.81f, 0); };
+            Simulator.Resetting += () => { ignored.Clear(); };
         }
 
         public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore = true)
@@ -48,27 +46,9 @@ namespace UnityEngine
             return ignored.Contains((collider1, collider2));
         }
 
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            RaycastHit hit;
-            return Raycast(origin, direction, out hit, maxDistance, layerMask);
-        }
-
-        public static bool Raycast(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            RaycastHit hit;
-            return Raycast(ray.origin, ray.direction, out hit, maxDistance, layerMask);
-        }
-
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
         {
             return Raycast(ray.origin, ray.direction, out hitInfo, maxDistance, layerMask);
-        }
-
-        public static bool Linecast(Vector3 start, Vector3 end, int layerMask = DefaultRaycastLayers)
-        {
-            RaycastHit hit;
-            return Linecast(start, end, out hit, layerMask);
         }
 
         public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask = DefaultRaycastLayers)

@@ -14,14 +14,9 @@ namespace UnityEngine
         public static int GetInt(string key, int defaultValue) => entries.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
         public static float GetFloat(string key) => GetFloat(key, 0f);
         public static float GetFloat(string key, float defaultValue) => entries.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
-        public static string GetString(string key) => GetString(key, "");
-        public static string GetString(string key, string defaultValue) => entries.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
         public static void SetInt(string key, int value) => entries[key] = value;
         public static void SetFloat(string key, float value) => entries[key] = value;
         public static void SetString(string key, string value) => entries[key] = value;
-        public static bool HasKey(string key) => entries.ContainsKey(key);
-        public static void DeleteKey(string key) => entries.Remove(key);
         public static void DeleteAll() => entries.Clear();
-        public static void Save() { }
     }
 }

@@ -5,13 +5,6 @@ namespace UnityEngine
     {
         static System.Random rng = new System.Random();
 
-        // A seed set by one run must not carry into the next scene.
-        static Random() { Simulator.Resetting += () => rng = new System.Random(); }
-
-        static int s;
-        public static int seed { get { return s; } set { s = value; rng = new System.Random(value); } }
-        public static float value => (float)rng.NextDouble();
-
         public static float Range(float min, float max) => min + (max - min) * (float)rng.NextDouble();
         public static int Range(int min, int max)
         {

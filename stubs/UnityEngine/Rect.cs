@@ -8,26 +8,17 @@ namespace UnityEngine
         float m_X, m_Y, m_Width, m_Height;
 
         public Rect(float x, float y, float width, float height) { m_X = x; m_Y = y; m_Width = width; m_Height = height; }
-        public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) { }
 
         public float x { get { return m_X; } set { m_X = value; } }
         public float y { get { return m_Y; } set { m_Y = value; } }
         public float width { get { return m_Width; } set { m_Width = value; } }
         public float height { get { return m_Height; } set { m_Height = value; } }
-        public Vector2 position { get { return new Vector2(m_X, m_Y); } set { m_X = value.x; m_Y = value.y; } }
-        public Vector2 size { get { return new Vector2(m_Width, m_Height); } set { m_Width = value.x; m_Height = value.y; } }
-        public Vector2 center
-        {
-            get { return new Vector2(m_X + m_Width / 2f, m_Y + m_Height / 2f); }
-            set { m_X = value.x - m_Width / 2f; m_Y = value.y - m_Height / 2f; }
-        }
-        public float xMin { get { return m_X; } set { float max = xMax; m_X = value; m_Width = max - m_X; } }
-        public float yMin { get { return m_Y; } set { float max = yMax; m_Y = value; m_Height = max - m_Y; } }
-        public float xMax { get { return m_X + m_Width; } set { m_Width = value - m_X; } }
-        public float yMax { get { return m_Y + m_Height; } set { m_Height = value - m_Y; } }
+        public float xMin { get { return m_X; } }
+        public float yMin { get { return m_Y; } }
+        public float xMax { get { return m_X + m_Width; } }
+        public float yMax { get { return m_Y + m_Height; } }
 
         public bool Contains(Vector2 point) => point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
-        public bool Contains(Vector3 point) => Contains(new Vector2(point.x, point.y));
 
         public static bool operator ==(Rect a, Rect b) => a.Equals(b);
         public static bool operator !=(Rect a, Rect b) => !a.Equals(b);

@@ -7,25 +7,17 @@ namespace UnityEngine
     {
         public bool enabled = true;
         Material[] mats;
-        Bounds? setBounds;
 
-        // One material, made on first use (a clone shares it with its original).
+        // One material, made on first use; a clone shares it until either is given another.
         public Material material
         {
             get { return Made()[0]; }
-            set { if (mats == null || mats.Length == 0) mats = new Material[1]; mats[0] = value; }
+            set { mats = new[] { value }; }
         }
         Material[] Made() { if (mats == null || mats.Length == 0) mats = new[] { new Material() }; return mats; }
-        public Material sharedMaterial { get { return material; } set { material = value; } }
-        public Material[] materials { get { return (Material[])Made().Clone(); } set { mats = (Material[])value.Clone(); } }
-        public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
 
-        // A unit mesh: centred on the transform and as large as its scale, unless bounds were set.
-        public Bounds bounds
-        {
-            get { return setBounds ?? new Bounds(transform.position, transform.lossyScale); }
-            set { setBounds = value; }
-        }
+        // A unit mesh: centred on the transform and as large as its scale.
+        public Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
     }
 
     public class MeshRenderer : Renderer { }
@@ -56,7 +48,5 @@ namespace UnityEngine
             if (index < 0 || index >= positions.Count) { Debug.LogError("LineRenderer.SetPosition index out of bounds!"); return; }
             positions[index] = position;
         }
-
-        public Vector3 GetPosition(int index) { return positions[index]; }
     }
 }

@@ -6,18 +6,12 @@ namespace UnityEngine
         public Vector3 velocity;
         public Vector3 angularVelocity;
         public float mass = 1f;
-        public float drag;
         public bool useGravity = true;
         public bool isKinematic;
         public bool freezeRotation;
-        // The last force given to AddForce and its mode, for a run to read.
-        public Vector3 lastForce;
-        public ForceMode lastForceMode;
 
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
-            lastForce = force;
-            lastForceMode = mode;
             switch (mode)
             {
                 case ForceMode.Impulse: velocity += force / mass; break;

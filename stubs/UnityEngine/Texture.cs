@@ -31,7 +31,6 @@ namespace UnityEngine
 
         public void SetPixel(int x, int y, Color color) { pixels[Index(x, y)] = color; }
         public Color GetPixel(int x, int y) { return pixels[Index(x, y)]; }
-        public void SetPixels(Color[] colors) { pixels = (Color[])colors.Clone(); }
         public Color[] GetPixels() { return (Color[])pixels.Clone(); }
         // Uploads to the graphics card in Unity; the pixels here are already where they are read.
         public void Apply() { }

@@ -6,24 +6,17 @@ namespace UnityEngine
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
         public static float timeScale { get; set; } = 1f;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float realtimeSinceStartup { get; private set; }
-        public static int frameCount { get; private set; }
 
         internal static void Advance(float dt)
         {
             deltaTime = dt * timeScale;
             time += deltaTime;
-            realtimeSinceStartup += dt;
-            frameCount++;
         }
 
         internal static void Reset()
         {
-            time = deltaTime = realtimeSinceStartup = 0f;
+            time = deltaTime = 0f;
             timeScale = 1f;
-            fixedDeltaTime = 0.02f;
-            frameCount = 0;
         }
     }
 }

@@ -25,15 +25,13 @@ namespace UnityEngine
             set => localRotation = parentValue == null ? value : Quaternion.Inverse(parentValue.rotation) * value;
         }
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
         public Vector3 lossyScale => parentValue == null ? localScale : Mul(parentValue.lossyScale, localScale);
 
-        public Vector3 forward { get => rotation * Vector3.forward; set => rotation = Quaternion.LookRotation(value); }
+        public Vector3 forward => rotation * Vector3.forward;
         public Vector3 right => rotation * Vector3.right;
         public Vector3 up => rotation * Vector3.up;
 
         public Transform parent { get => parentValue; set => SetParent(value); }
-        public Transform root => parentValue == null ? this : parentValue.root;
         public void SetParent(Transform parent) => SetParent(parent, true);
         public void SetParent(Transform parent, bool worldPositionStays)
         {
@@ -48,15 +46,6 @@ namespace UnityEngine
             localScale = parent == null ? s : Div(s, parent.lossyScale);
         }
 
-        public int childCount => children.Count;
-        public Transform GetChild(int index) => children[index];
-        public Transform Find(string name)
-        {
-            Transform t = this;
-            foreach (var part in name.Split('/'))
-                if ((t = t?.children.FirstOrDefault(c => c.name == part)) == null) return null;
-            return t;
-        }
         public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 
         public void LookAt(Transform target) => LookAt(target.position, Vector3.up);
@@ -69,21 +58,11 @@ namespace UnityEngine
         }
 
         public void Rotate(Vector3 eulers, Space relativeTo = Space.Self) => Turn(Quaternion.Euler(eulers), relativeTo);
-        public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo = Space.Self) => Rotate(new Vector3(xAngle, yAngle, zAngle), relativeTo);
-        public void Rotate(Vector3 axis, float angle, Space relativeTo = Space.Self) => Turn(Quaternion.AngleAxis(angle, axis), relativeTo);
         void Turn(Quaternion q, Space relativeTo) => rotation = relativeTo == Space.Self ? rotation * q : q * rotation;
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            Quaternion q = Quaternion.AngleAxis(angle, axis);
-            position = point + q * (position - point);
-            rotation = q * rotation;
-        }
 
         public void Translate(Vector3 translation, Space relativeTo = Space.Self) => position += relativeTo == Space.Self ? TransformDirection(translation) : translation;
-        public void Translate(float x, float y, float z, Space relativeTo = Space.Self) => Translate(new Vector3(x, y, z), relativeTo);
 
         public Vector3 TransformDirection(Vector3 direction) => rotation * direction;
-        public Vector3 InverseTransformDirection(Vector3 direction) => Quaternion.Inverse(rotation) * direction;
         public Vector3 TransformPoint(Vector3 position)
         {
             Vector3 p = localPosition + localRotation * Mul(localScale, position);

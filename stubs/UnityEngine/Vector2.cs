@@ -10,43 +10,10 @@ namespace UnityEngine
 
         public Vector2(float x, float y) { this.x = x; this.y = y; }
 
-        public float this[int i]
-        {
-            get { switch (i) { case 0: return x; case 1: return y; default: throw new IndexOutOfRangeException("Invalid Vector2 index!"); } }
-            set { switch (i) { case 0: x = value; break; case 1: y = value; break; default: throw new IndexOutOfRangeException("Invalid Vector2 index!"); } }
-        }
-
         public static Vector2 zero => new Vector2(0f, 0f);
         public static Vector2 one => new Vector2(1f, 1f);
-        public static Vector2 up => new Vector2(0f, 1f);
-        public static Vector2 down => new Vector2(0f, -1f);
-        public static Vector2 left => new Vector2(-1f, 0f);
-        public static Vector2 right => new Vector2(1f, 0f);
 
         public float sqrMagnitude => x * x + y * y;
-        public float magnitude => (float)Math.Sqrt(x * x + y * y);
-        public Vector2 normalized { get { Vector2 v = this; v.Normalize(); return v; } }
-        public void Normalize()
-        {
-            float m = magnitude;
-            this = m > kEpsilon ? this / m : zero;
-        }
-
-        public static float Dot(Vector2 a, Vector2 b) => a.x * b.x + a.y * b.y;
-        public static float Distance(Vector2 a, Vector2 b) => (a - b).magnitude;
-        public static Vector2 Scale(Vector2 a, Vector2 b) => new Vector2(a.x * b.x, a.y * b.y);
-        public static Vector2 Lerp(Vector2 a, Vector2 b, float t)
-        {
-            t = Mathf.Clamp01(t);
-            return new Vector2(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t);
-        }
-        public static Vector2 MoveTowards(Vector2 current, Vector2 target, float maxDistanceDelta)
-        {
-            Vector2 d = target - current;
-            float m = d.magnitude;
-            if (m <= maxDistanceDelta || m == 0f) return target;
-            return current + d / m * maxDistanceDelta;
-        }
 
         public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
         public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);

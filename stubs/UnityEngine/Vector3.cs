@@ -10,16 +10,9 @@ namespace UnityEngine
 
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
-        public float this[int i]
-        {
-            get { switch (i) { case 0: return x; case 1: return y; case 2: return z; default: throw new IndexOutOfRangeException("Invalid Vector3 index!"); } }
-            set { switch (i) { case 0: x = value; break; case 1: y = value; break; case 2: z = value; break; default: throw new IndexOutOfRangeException("Invalid Vector3 index!"); } }
-        }
-
         public static Vector3 zero => new Vector3(0f, 0f, 0f);
         public static Vector3 one => new Vector3(1f, 1f, 1f);
         public static Vector3 up => new Vector3(0f, 1f, 0f);
-        public static Vector3 down => new Vector3(0f, -1f, 0f);
         public static Vector3 forward => new Vector3(0f, 0f, 1f);
         public static Vector3 back => new Vector3(0f, 0f, -1f);
         public static Vector3 left => new Vector3(-1f, 0f, 0f);
@@ -28,7 +21,6 @@ namespace UnityEngine
         public float sqrMagnitude => x * x + y * y + z * z;
         public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
         public Vector3 normalized => Normalize(this);
-        public void Normalize() { this = Normalize(this); }
 
         public static Vector3 Normalize(Vector3 v)
         {
@@ -40,23 +32,10 @@ namespace UnityEngine
             new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
         public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
         public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
-        public void Scale(Vector3 s) { x *= s.x; y *= s.y; z *= s.z; }
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
         {
             t = Mathf.Clamp01(t);
             return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
-        }
-        public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
-        {
-            Vector3 d = target - current;
-            float m = d.magnitude;
-            if (m <= maxDistanceDelta || m == 0f) return target;
-            return current + d / m * maxDistanceDelta;
-        }
-        public static Vector3 Project(Vector3 v, Vector3 onNormal)
-        {
-            float s = Dot(onNormal, onNormal);
-            return s < Mathf.Epsilon ? zero : onNormal * (Dot(v, onNormal) / s);
         }
         public static float Angle(Vector3 from, Vector3 to)
         {
@@ -64,8 +43,6 @@ namespace UnityEngine
             if (d < 1E-15f) return 0f;
             return (float)Math.Acos(Mathf.Clamp(Dot(from, to) / d, -1f, 1f)) * Mathf.Rad2Deg;
         }
-        public static Vector3 Min(Vector3 a, Vector3 b) => new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z));
-        public static Vector3 Max(Vector3 a, Vector3 b) => new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z));
 
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);

@@ -27,9 +27,6 @@ namespace Obvobex.Vizio.Runtime
             }
         }
 
-        public IList<string> OutputTriggers { get { return outputTriggers.AsReadOnly(); } }
-        public IList<string> CustomTriggers { get { return customTriggers.AsReadOnly(); } }
-
         public virtual void OnInitializeDefaultData() { }
         public virtual void Awake() { }
         public virtual bool GetUseCustomTriggers() { return false; }
@@ -88,12 +85,6 @@ namespace Obvobex.Vizio.Runtime
             List<Action> targets;
             if (Wires.TryGetValue(name, out targets))
                 foreach (var run in targets.ToArray()) run();
-        }
-
-        /// <summary>The entry triggers' titles: the attribute's title, else the method's name.</summary>
-        public IEnumerable<string> EntryTitles()
-        {
-            foreach (var m in EntryMethods()) yield return m.Key;
         }
 
         /// <summary>Runs the entry trigger with that title.</summary>
