@@ -188,7 +188,7 @@ namespace Tests
         }
 
         [Fact] // O14
-        public void MouseRayWritesHitAndCameraBeforeExitOrError()
+        public void ScreenPointRayWritesHitAndCameraBeforeExitOrError()
         {
             var ball = new GameObject("Ball", typeof(SphereCollider));
             ball.transform.position = new Vector3(0, 1, 0);
@@ -196,10 +196,10 @@ namespace Tests
             Set(b, "inCamera", Camera.main);
             var seen = new List<string>();
             graph.Fired += (block, trigger) => seen.Add(trigger + " " + ((RaycastHit)Get(b, "Hit")).collider?.name + " " + Get(b, "outCamera"));
-            Simulator.SetMousePosition(new Vector3(400, 300, 0));
+            Set(b, "Poisition", new Vector3(400, 300, 0));
             Run(b, "In");
             Assert.Equal(new Vector3(0, 1, -0.5f), (Vector3)Get(b, "Position"));
-            Simulator.SetMousePosition(new Vector3(10, 10, 0));
+            Set(b, "Poisition", new Vector3(10, 10, 0));
             Run(b, "In");
             Assert.Equal(new Vector3(0, 1, -0.5f), (Vector3)Get(b, "Position"));
             Assert.Equal(new[] { "Exit Ball " + Camera.main, "Error  " + Camera.main }, seen);

@@ -83,10 +83,13 @@ namespace Tests
         public void CornerRectMeasuresFromTheChosenEdges(CornerRect.where where, float x, float y)
         {
             var b = Place<CornerRect>();
+            object seen = null;
+            graph.Fired += (block, t) => seen = Get(b, "Result");
             Set(b, "Where", where);
             Set(b, "Rect", new Rect(10, 10, 100, 50));
             Run(b, "Put in corner");
             Assert.Equal(new Rect(x, y, 100, 50), (Rect)Get(b, "Result"));
+            Assert.Equal(Get(b, "Result"), seen);
             Assert.Equal(new[] { "Exit" }, b.FiredTriggers);
         }
 
@@ -97,6 +100,7 @@ namespace Tests
             Set(b, "Array", new[] { Vector3.zero, Vector3.one, Vector3.up });
             Run(b, "Get");
             Assert.Equal(3, Get(b, "Length"));
+            Assert.Equal(typeof(Vector3), b.GetBlockType(0));
             Set(b, "Array", null);
             b.Enter("Get");
             Assert.Equal(new[] { "Get Lentgh", "Error" }, b.FiredTriggers);
@@ -115,7 +119,9 @@ namespace Tests
             Assert.Same(items, b.GetVariable("outArray").Value);
             Set(b, "inArray", null);
             b.Enter("Get");
-            Assert.Equal(new[] { "Get Item", "Error" }, b.FiredTriggers);
+            Set(b, "inArray", new object[0]);
+            b.Enter("Get");
+            Assert.Equal(new[] { "Get Item", "Error", "Error" }, b.FiredTriggers);
         }
 
         [Fact] // U13
@@ -156,7 +162,9 @@ namespace Tests
             Assert.Equal("frame6", Get(b, "Result"));
             Set(b, "Frames", null);
             b.Enter("Swap Animator");
-            Assert.Equal(new[] { "Done", "Error" }, b.FiredTriggers);
+            Set(b, "Frames", new object[0]);
+            b.Enter("Swap Animator");
+            Assert.Equal(new[] { "Done", "Error", "Error" }, b.FiredTriggers);
         }
     }
 }

@@ -265,7 +265,19 @@ namespace Tests
             Assert.Equal(Enumerable.Repeat("Exit", 10), b.FiredTriggers);
         }
 
-        [Theory] // U23: pitch 5 × 24 kept at 80
+        [Theory] // U22: a camera missing when the graph wakes is reported, not thrown
+        [InlineData(typeof(MouseLook), null)]
+        [InlineData(typeof(LookCustom), "Target is null")]
+        public void LookBlocksReportACameraMissingAtWake(Type type, string message)
+        {
+            var b = graph.Place(type);
+            Set(b, "Camera", null);
+            graph.Play();
+            Assert.Equal(new[] { "Error" }, b.FiredTriggers);
+            Assert.Equal(message, b.GetVariable("error")?.Value);
+        }
+
+        [Theory] // U23: pitch 5 × 24 kept at 80; the distance eases in front of a wall; Exit sees the new outputs
         [InlineData(false, 5f)]
         [InlineData(true, 2.3f)]
         public void MouseOrbitSitsAtTheOrbitAnglesInFrontOfWalls(bool wall, float distance)
@@ -274,13 +286,20 @@ namespace Tests
             if (wall) At("wall", rotation * Vector3.back * 3).gameObject.AddComponent<SphereCollider>();
             var b = Place<MouseOrbit>();
             Set(b, "Target", At("t", Vector3.zero));
+            var cam = Camera.main.transform;
+            var seen = new List<bool>();
+            graph.Fired += (block, t) => seen.Add(Equals(Get(b, "Position"), cam.position));
             Simulator.SetAxis("Mouse X", 2);
             Simulator.SetAxis("Mouse Y", -10);
             graph.Play();
             for (int i = 0; i < 5; i++) b.Enter("Orbit");
-            var cam = Camera.main.transform;
+            Simulator.SetAxis("Mouse X", 0);
+            Simulator.SetAxis("Mouse Y", 0);
+            graph.ConnectUpdate(b, "Orbit");
+            Frames(50);
             Near(rotation * Vector3.back * distance, cam.position);
             Assert.True(Quaternion.Angle(rotation, cam.rotation) < 0.2f);
+            Assert.Equal(Enumerable.Repeat(true, 55), seen);
         }
 
         [Fact] // U24
@@ -322,11 +341,14 @@ namespace Tests
             Camera.main.transform.eulerAngles = new Vector3(30, 90, 0);
             var b = Place<GetAndFixDirection>();
             b.AddCustomTrigger("Also");
+            var hero = new GameObject("hero").AddComponent<CharacterController>();
+            Set(b, "CharacterController", hero);
             Set(b, "Fix Direction", fix);
             Simulator.SetAxis("Vertical", v);
             Simulator.SetAxis("Horizontal", h);
             Run(b, "Move");
             Near(new Vector3(x, 0, z), (Vector3)Get(b, "Move Direction"), 1e-5f);
+            Assert.Same(hero, Get(b, "Character"));
             Assert.Equal(new[] { "Done", "Also" }, b.FiredTriggers);
         }
 
@@ -410,6 +432,9 @@ namespace Tests
             b.Enter("Move");
             b.Enter("Move");
             Assert.Equal(atEnd, b.FiredTriggers.Skip(3));
+            Set(b, "Path", new Vector3[0]);
+            b.Enter("Move");
+            Assert.Equal("Complete", b.FiredTriggers.Last());
         }
 
         [Fact] // U28
@@ -427,17 +452,22 @@ namespace Tests
             Frames(100);
             Near(new Vector3(0, 0, 1.6f), walker.position);
             Assert.Equal("Complete", b.FiredTriggers.Last());
+            Set(b, "Loop", true);
+            Set(b, "Path", new Vector3[0]);
+            b.Enter("Move");
+            Assert.Equal("Complete", b.FiredTriggers.Last());
         }
 
-        [Theory] // U29: the line runs one unit up, where To's collider is
-        [InlineData(5f, false, "True", true)]
-        [InlineData(20f, false, "False", false)]
-        [InlineData(5f, true, "False", false)]
-        public void CanSeeTargetWithinRangeUnlessAWallIsInTheWay(float distance, bool wall, string fired, bool result)
+        [Theory] // U29: the line runs Height (1.5) up, where To's collider is; a wall at 0.6 stays below it
+        [InlineData(5f, 0f, "True", true)]
+        [InlineData(20f, 0f, "False", false)]
+        [InlineData(5f, 1.5f, "False", false)]
+        [InlineData(5f, 0.6f, "True", true)]
+        public void CanSeeTargetWithinRangeUnlessAWallIsInTheWay(float distance, float wall, string fired, bool result)
         {
             var to = At("you", new Vector3(0, 0, distance));
-            to.gameObject.AddComponent<SphereCollider>().center = new Vector3(0, 1, 0);
-            if (wall) At("wall", new Vector3(0, 1, 2.5f)).gameObject.AddComponent<SphereCollider>();
+            to.gameObject.AddComponent<SphereCollider>().center = new Vector3(0, 1.5f, 0);
+            if (wall > 0) At("wall", new Vector3(0, wall, 2.5f)).gameObject.AddComponent<SphereCollider>();
             var b = Place<CanSeeTarget>();
             Set(b, "From", At("me", Vector3.zero));
             Set(b, "To", to);

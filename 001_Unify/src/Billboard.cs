@@ -78,7 +78,7 @@ namespace Unify
             RegisterOutputTrigger( "Done" );
             RegisterOutputTrigger( "Error" );
 
-            _cam.Value = Camera.main.transform;
+            if ( Camera.main != null ) _cam.Value = Camera.main.transform;
             _up.Value = Vector3.up;
         }
     }

@@ -55,12 +55,12 @@ namespace Unify
 
             bool hit = false;
             RaycastHit rh = new RaycastHit();
-            // Both ends are raised one unit on world Y, so the line runs above the feet. Only the
-            // first collider crossed counts.
-            if (Physics.Linecast(from.position + new Vector3(0, 1, 0), to.position + new Vector3(0, 1, 0), out rh))
+            // Both ends are raised by Height (1.5 units up by default), so the line runs above the
+            // feet. Only the first collider crossed counts.
+            if (Physics.Linecast(from.position + height, to.position + height, out rh))
             {
                 // The line is only visible in the Scene view.
-                Debug.DrawLine(from.position + new Vector3(0, 1, 0), rh.point);
+                Debug.DrawLine(from.position + height, rh.point);
                 // This is true only when the first hit resolves to To itself. An obstacle gives
                 // False, and so does a child collider of To that has no Rigidbody on To.
                 if (hit = rh.transform == to)

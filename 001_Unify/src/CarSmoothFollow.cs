@@ -67,9 +67,10 @@ namespace Unify {
 
 		public override void Awake()
 		{
-			// Target must be assigned before Awake, because its position is read here.
+			// A Target assigned before Awake gives the starting followed point; without one the
+			// Controll call reports the error.
 			lookAtVector = new Vector3(0, (float)_lookAtHeight.Value,0);
-			usedTarget = ((Transform)_target.Value).position;
+			if (_target.Value != null) usedTarget = ((Transform)_target.Value).position;
 		}
 
 		[EntryTrigger("Controll")]
@@ -119,7 +120,7 @@ namespace Unify {
 			wantedPosition.y = currentHeight;
 			// Distance grows with Parent Rigidbody speed. Distance 5, speed 10 and multiplier 0.1
 			// give 6. Parent Rigidbody must be set.
-			usedDistance = Mathf.SmoothDampAngle(usedDistance, (float)_distance.Value + (((Rigidbody)_parentRigidbody.Value).velocity.magnitude * (float)_distanceMultiplier.Value), ref zVelocity, (float)_distanceSnapTime.Value);
+			usedDistance = Mathf.SmoothDamp(usedDistance, (float)_distance.Value + (((Rigidbody)_parentRigidbody.Value).velocity.magnitude * (float)_distanceMultiplier.Value), ref zVelocity, (float)_distanceSnapTime.Value);
 			// The offset is rotated by yaw only, so target pitch and roll never tilt it.
 			wantedPosition += Quaternion.Euler(0, currentRotationAngle, 0)*new Vector3(0, 0, -usedDistance);
 			_cam.position = wantedPosition;

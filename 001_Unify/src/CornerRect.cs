@@ -24,9 +24,9 @@ namespace Unify
         [EntryTrigger( title: "Put in corner" )]
         public void Corner()
         {
-            // Exit fires before the result is written, so blocks on Exit read the previous Result.
-            ActivateTrigger( "Exit" );
+            // Exit fires on every call, after the result is written; with no rect Result is left as it was.
             if ( inRect.Value == null ) {
+                ActivateTrigger( "Exit" );
                 return;
             }
 
@@ -50,6 +50,7 @@ namespace Unify
             }
   
             outRect.Value = R;
+            ActivateTrigger( "Exit" );
         }
 
         public override void OnInitializeDefaultData()

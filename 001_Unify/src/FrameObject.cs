@@ -67,8 +67,8 @@ namespace Unify
 			RegisterOutputTrigger("Done");
 			RegisterOutputTrigger("Error");
 			
-            // Needs a camera tagged MainCamera at the moment the defaults are set.
-            _camera.Value = Camera.main.transform;
+            // Takes the camera tagged MainCamera, if there is one at the moment the defaults are set.
+            if (Camera.main != null) _camera.Value = Camera.main.transform;
             _smooth.Value = true;
             _speed.Value = 2;
         }

@@ -68,6 +68,7 @@ namespace Unify
             // speed; with no input the result stays zero.
             moveDirection = moveDirection.normalized;
             outMovedirecion.Value = moveDirection;
+            outCharacter.Value = ctrl.Value;
 
 
             ActivateTrigger();

@@ -48,7 +48,7 @@ namespace Unify
         // Mouse Look
         private float rotationX = 0F;
         private float rotationY = 0F;
-        private Quaternion originalRotation;
+        private Quaternion originalRotation = Quaternion.identity;
 
         /// <summary>
         /// The starting local rotation is the base every later rotation is applied on top of, so
@@ -57,6 +57,11 @@ namespace Unify
         public override void Awake()
         {
             Transform TransformVar = ( Transform )_target.Value;
+            if ( TransformVar == null ) {
+                error.Value = "Target is null";
+                ActivateTrigger( "Error" );
+                return;
+            }
             originalRotation = TransformVar.localRotation;
         }
 
@@ -122,8 +127,8 @@ namespace Unify
             _sensitivity.Value = new Vector2( 15f, 15f );
             _minimum.Value = new Vector2( -360f, -60f );
             _maximum.Value = new Vector2( 360f, 60f );
-            // Needs a camera tagged MainCamera when defaults are set.
-            _target.Value = Camera.main.transform;
+            // Takes the camera tagged MainCamera, if there is one when defaults are set.
+            if ( Camera.main != null ) _target.Value = Camera.main.transform;
         }
     }
 }

@@ -25,6 +25,7 @@ namespace Unify
             System.Security.Cryptography.MD5CryptoServiceProvider md5 =
                 new System.Security.Cryptography.MD5CryptoServiceProvider();
             byte[] result = md5.ComputeHash(data);
+            md5.Clear();
 
             String hex = "";
             for (int i = 0; i < result.Length; i++)

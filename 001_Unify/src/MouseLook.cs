@@ -38,7 +38,7 @@ namespace Unify
 		/// Captured once in Awake. Each call rebuilds the rotation from this base instead of
 		/// compounding on the current one.
 		/// </summary>
-		private Quaternion originalRotation;
+		private Quaternion originalRotation = Quaternion.identity;
 		
 		public enum RotationAxes
 		{
@@ -50,6 +50,11 @@ namespace Unify
 		public override void Awake ()
 		{
 			Transform temp = (Transform)_target.Value;
+			if(temp==null)
+			{
+				ActivateTrigger("Error");
+				return;
+			}
 			originalRotation = temp.localRotation;
 		}
 		

@@ -65,11 +65,11 @@ namespace Unify
         [EntryTrigger("Orbit")]
         public void Orbit()
         {
-            // Exit fires before the Target check, so downstream blocks run on every call, even
-            // when nothing was moved.
-            ActivateTrigger("Exit");
+            // Exit fires on every call, even when nothing was moved, and after the outputs are
+            // written when something was.
             if (_target.Value == null)
             {
+                ActivateTrigger("Exit");
                 return;
             }
 
@@ -94,9 +94,9 @@ namespace Unify
             Vector3 direction = rotation * -Vector3.forward;
             // -dist.z turns the negative offset into a positive ray length, such as 5.
             float distance = AdjustLineOfSight(target.position, direction, -dist.z);
-            dist.z = -distance;
 
             currentDistance = Mathf.SmoothDamp(currentDistance, distance, ref distanceVelocity, .06f);
+            dist.z = -currentDistance;
 
             Vector3 position = rotation * dist + target.position;
 
@@ -104,6 +104,7 @@ namespace Unify
             outPos.Value = target2.position = position;
             outTarget.Value = target;
             outTarget2.Value = target2;
+            ActivateTrigger("Exit");
         }
 
         private float AdjustLineOfSight(Vector3 target, Vector3 direction, float distance)

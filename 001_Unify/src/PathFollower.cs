@@ -52,7 +52,7 @@ namespace Unify
                 ActivateTrigger("Error");
                 return;
             }
-            // With Loop off, an empty array fires Complete on every call.
+            // An empty array fires Complete on every call, with Loop on or off.
             if (_path.Value == null)
             {
                 error.Value = "Path is Empty";
@@ -67,6 +67,7 @@ namespace Unify
             {
                 curPoint = 0;
                 ActivateTrigger("Complete");
+                if (path.Length == 0) return;
             }
             else if (curPoint >= path.Length && islop == false)
             {

@@ -55,7 +55,7 @@ namespace Unify
                 ActivateTrigger("Error");
                 return;
             }
-            // With Loop off, an empty array fires Complete on every call.
+            // An empty array fires Complete on every call, with Loop on or off.
             if (_path.Value == null)
             {
                 error.Value = "Path is Empty";
@@ -70,6 +70,7 @@ namespace Unify
             {
                 curPoint = 0;
                 ActivateTrigger("Complete");
+                if (path.Length == 0) return;
             }
             else if (curPoint >= path.Length && islop == false)
             {

@@ -27,7 +27,7 @@ namespace Unify
         public void Culc()
         {
             
-            if (list.Value == null)
+            if (list.Value == null || ((Array)list.Value).Length == 0)
             {
                 error.Value = "List is empty";
                 ActivateTrigger("Error");

@@ -21,16 +21,13 @@ namespace Unify
         [Parameter(VariableType.Out, typeof(int), Name = "Index")]
         public Variable index;
 
-        /// <summary>
-        /// Declared as an In parameter although Get writes an error message into it.
-        /// </summary>
-        [Parameter(VariableType.In, typeof(string), Name = "Error")]
+        [Parameter(VariableType.Out, typeof(string), Name = "Error")]
         public Variable error;
 
         [EntryTrigger("Get")]
         public void Get()
         {
-            if (inArray.Value == null)
+            if (inArray.Value == null || ((Array)inArray.Value).Length == 0)
             {
                 error.Value = "Array is empty";
                 ActivateTrigger("Error");

@@ -45,8 +45,8 @@ namespace Unify
         }
         public override Type GetBlockType(int index)
         {
-            // Returns the array type itself, not its element type.
-            return inArray.Type;
+            // The input pin holds the array type, so its element type is the block type.
+            return inArray.Type.GetElementType();
         }
         public override string GetBlockTypeDescription(int index)
         {

@@ -483,7 +483,7 @@ public class iTweenPause5 : LogicBlock
 /// <summary>
 /// FULL PunchPosition: forwards all inputs other than target and error by Name.
 /// </summary>
-[VisualLogicBlock("iTween.PunchPosition", "iTween", ParentName = "iTweenMisc")]
+[VisualLogicBlock("iTween.PunchPosition", "iTween", ParentName = "iTweenPunch")]
 [VisualLogicBlockDescription("Applies a jolt of force to a GameObject`s position and wobbles it back to its initial position. FULL customization options.")]
 public class iTweenPunchPosition : LogicBlock
 {

@@ -15,9 +15,9 @@ public class ScreenPointToVector3 : Obvobex.Vizio.Runtime.LogicBlock
 	[Obvobex.Vizio.Runtime.EntryTriggerAttribute("In")]
 	public void In()
 	{
-		// The ray starts at the current mouse or touch position. inCamera must hold a Camera for
+		// The ray starts at the screen point given in Poisition. inCamera must hold a Camera for
 		// the cast to succeed.
-		UnityEngine.Ray myray = ((UnityEngine.Camera)inCamera.Value).ScreenPointToRay(UnityEngine.Input.mousePosition);
+		UnityEngine.Ray myray = ((UnityEngine.Camera)inCamera.Value).ScreenPointToRay((UnityEngine.Vector3)inPosition.Value);
 		UnityEngine.RaycastHit hit = new UnityEngine.RaycastHit();
 		bool found = UnityEngine.Physics.Raycast (myray, out hit);
 
