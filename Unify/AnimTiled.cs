@@ -28,15 +28,15 @@ namespace Unify
         [EntryTrigger( title: "Animate" )]
         public void Culc()
         {
-            Material MatVar = ( Material )inMat.Value;
-            if ( MatVar == null ) {
+            Material material = ( Material )inMat.Value;
+            if ( material == null ) {
                 ActivateTrigger( "Error" );
                 return;
             }
 
             // Constants
             Vector2 rc = (Vector2)_rc.Value;
-            string NameVar = (string)name.Value;
+            string textureName = (string)name.Value;
 
             // Calculate index
             float index = Time.time * (float)fps.Value;
@@ -57,10 +57,10 @@ namespace Unify
             // v coordinate is the bottom of the image in opengl so we need to invert.
             Vector2 offset = new Vector2( uIndex * size.x, ( 1 - size.y ) - vIndex * size.y );
 
-            MatVar.SetTextureOffset( NameVar, offset );
-            MatVar.SetTextureScale( NameVar, size );
+            material.SetTextureOffset( textureName, offset );
+            material.SetTextureScale( textureName, size );
 
-            result.Value = MatVar;
+            result.Value = material;
 
             ActivateTrigger();           
         }

@@ -30,26 +30,26 @@ namespace Unify
                 return;
             }
 
-            Rect R = (Rect)inRect.Value;
-            where W = (where)inWhere.Value;
+            Rect rect = (Rect)inRect.Value;
+            where corner = (where)inWhere.Value;
 
-            if ( W == where.BottomLeft ) {
-                R.x =  R.x;
+            if ( corner == where.BottomLeft ) {
+                rect.x =  rect.x;
                 // Rect y is taken as the margin from the chosen edge: y 10, height 50 on a 600
                 // high screen gives 540.
-                R.y = Screen.height - R.y - R.height;
+                rect.y = Screen.height - rect.y - rect.height;
             }
-            else if ( W == where.BottomRight ) {
+            else if ( corner == where.BottomRight ) {
                 // x as a margin from the right: x 10, width 100 on an 800 wide screen gives 690.
-                R.x = Screen.width - R.x - R.width;
-                R.y = Screen.height - R.y - R.height;
+                rect.x = Screen.width - rect.x - rect.width;
+                rect.y = Screen.height - rect.y - rect.height;
             }
-            else if ( W == where.TopRight ) {
-                R.x = Screen.width - R.x - R.width;
-                R.y = R.y;
+            else if ( corner == where.TopRight ) {
+                rect.x = Screen.width - rect.x - rect.width;
+                rect.y = rect.y;
             }
   
-            outRect.Value = R;
+            outRect.Value = rect;
             ActivateTrigger( "Exit" );
         }
 

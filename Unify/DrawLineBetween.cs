@@ -31,9 +31,9 @@ namespace Unify
             }
             // Cast to Array rather than Transform[] so the length and elements can be read without
             // knowing the element type.
-            Array tras = (Array)_targets.Value;
+            Array targets = (Array)_targets.Value;
             // A line needs two vertices; fewer stops here before the LineRenderer is touched.
-            if(tras.Length < 2)
+            if(targets.Length < 2)
             {
                 error.Value = "There must be at least 2 target";
                 ActivateTrigger("Error");
@@ -45,16 +45,16 @@ namespace Unify
             // for them to land where the objects are.
             line.useWorldSpace = true;
             // The vertex count always equals the array length, including null entries.
-            line.SetVertexCount(tras.Length);
+            line.SetVertexCount(targets.Length);
 
-            for (int i = 0; i < tras.Length; i++)
+            for (int i = 0; i < targets.Length; i++)
             {
                 // A null entry is skipped, so its vertex keeps the position it held before.
-                if (tras.GetValue(i) != null)
-                    line.SetPosition(i, ((Transform)tras.GetValue(i)).position);
+                if (targets.GetValue(i) != null)
+                    line.SetPosition(i, ((Transform)targets.GetValue(i)).position);
             }
             // The same array instance is passed on, so downstream blocks see the original targets.
-            result.Value = tras;
+            result.Value = targets;
             ActivateTrigger();
         }
 

@@ -36,9 +36,9 @@ namespace Unify
                 return;
             }
             // A Vector3[] is read through Array, which boxes each element on GetValue.
-            Array tras = (Array)_targets.Value;
+            Array points = (Array)_targets.Value;
             // Fewer than two points cannot form a segment, so the block reports an error instead.
-            if(tras.Length < 2)
+            if(points.Length < 2)
             {
                 error.Value = "There must be at least 2 target";
                 ActivateTrigger("Error");
@@ -50,15 +50,15 @@ namespace Unify
             // match.
             line.useWorldSpace = true;
             // One vertex per point, set before any SetPosition call so every index is valid.
-            line.SetVertexCount(tras.Length);
+            line.SetVertexCount(points.Length);
 
-            for (int i = 0; i < tras.Length; i++)
+            for (int i = 0; i < points.Length; i++)
             {
                 // Vector3 is a struct, so a Vector3[] never holds null and every point is written.
-                if (tras.GetValue(i) != null)
-                    line.SetPosition(i, (Vector3)tras.GetValue(i));
+                if (points.GetValue(i) != null)
+                    line.SetPosition(i, (Vector3)points.GetValue(i));
             }
-            result.Value = tras;
+            result.Value = points;
             ActivateTrigger();
         }
 

@@ -33,10 +33,10 @@ namespace Unify
             int first = i;
             int n = (int)inN.Value;
             int s = (int)step.Value;
-            int t = n - i;
+            int length = n - i;
             // Equal bounds count as an error, yet a Last Number below First Number reaches the
             // loop, which then runs no times.
-            if (t == 0)
+            if (length == 0)
             {
                 ActivateTrigger("Error");
                 return;
@@ -57,7 +57,7 @@ namespace Unify
             StackOn();
             // Length is Last minus First, whatever the step; 0 to 10 with step 2 gives 10 over 5
             // iterations.
-            len.Value = t;
+            len.Value = length;
             ActivateTrigger("End Loop");
         }
 

@@ -26,12 +26,12 @@ namespace Unify
         [EntryTrigger("Billboard")]
         public void Culc()
         {
-            Transform[] Target = new Transform[]{
+            Transform[] targets = new Transform[]{
                 (Transform)_target.Value,
                 (Transform)_target2.Value
             };
             int i = 1;
-            foreach (Transform tran in Target)
+            foreach (Transform tran in targets)
             {
                 if (tran == null)
                 {
@@ -44,14 +44,14 @@ namespace Unify
             }
 
             // From minus To points at From; swapping the inputs reverses it.
-            Vector3 vector3 = Target[0].position - Target[1].position;
+            Vector3 direction = targets[0].position - targets[1].position;
             if ((bool)_normalize.Value)
             {
                 // With both transforms in the same place the vector is zero and normalizing leaves
                 // it zero.
-                vector3 = vector3.normalized;
+                direction = direction.normalized;
             }
-            dir.Value = vector3;
+            dir.Value = direction;
             ActivateTrigger("Done");
         }
 

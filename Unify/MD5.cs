@@ -24,14 +24,14 @@ namespace Unify
             byte[] data = enc.GetBytes(myString);
             System.Security.Cryptography.MD5CryptoServiceProvider md5 =
                 new System.Security.Cryptography.MD5CryptoServiceProvider();
-            byte[] result = md5.ComputeHash(data);
+            byte[] hash = md5.ComputeHash(data);
             md5.Clear();
 
             String hex = "";
-            for (int i = 0; i < result.Length; i++)
+            for (int i = 0; i < hash.Length; i++)
             {
                 // Each byte is padded to two lowercase digits: 0x0a becomes "0a", not "a".
-                hex += System.Convert.ToString(result[i], 16).PadLeft(2, '0');
+                hex += System.Convert.ToString(hash[i], 16).PadLeft(2, '0');
             }   // for
             // MD5 yields 16 bytes, so hex already holds 32 characters here.
             this.result.Value = hex.PadLeft(32, '0');

@@ -15,13 +15,13 @@ namespace Unify
         /// </summary>
         public static Vector3 Vector3( string str )
         {
-            string[] tag = Split( str, "," );
+            string[] parts = Split( str, "," );
 
             // Verctor3
-            float x = float.Parse( tag[0].Remove( 0, 1 ) );
-            float y = float.Parse( tag[1] );
+            float x = float.Parse( parts[0].Remove( 0, 1 ) );
+            float y = float.Parse( parts[1] );
             // For "(1, 2, 3)" the parts are "(1", " 2", " 3)", giving 1, 2 and 3.
-            float z = float.Parse( tag[2].Remove( tag[2].Length - 1 ) );
+            float z = float.Parse( parts[2].Remove( parts[2].Length - 1 ) );
 
             // Output
             return new Vector3( x, y, z );
@@ -32,14 +32,14 @@ namespace Unify
         /// </summary>
         public static Quaternion Quaternion( string str )
         {
-            string[] tag = Split( str, "," );
+            string[] parts = Split( str, "," );
 
             // Quaternion
-            float x = float.Parse( tag[0].Remove( 0, 1 ) );
-            float y = float.Parse( tag[1] );
-            float z = float.Parse( tag[2] );
+            float x = float.Parse( parts[0].Remove( 0, 1 ) );
+            float y = float.Parse( parts[1] );
+            float z = float.Parse( parts[2] );
             // remove ")"
-            float w = float.Parse( tag[3].Remove( tag[3].Length - 1 ) );
+            float w = float.Parse( parts[3].Remove( parts[3].Length - 1 ) );
 
             // Output
             return new Quaternion( x, y, z, w );

@@ -34,11 +34,11 @@ namespace Unify
                 return;
             }
             Array a = (Array)inArray.Value;
-            // The integer overload of Random.Range leaves out the max, so c runs from 0 to Length
-            // - 1.
-            int c = UnityEngine.Random.Range(0, a.Length);
-            Item.Value = a.GetValue(c);
-            index.Value = c;
+            // The integer overload of Random.Range leaves out the max, so randomIndex runs from 0 to
+            // Length - 1.
+            int randomIndex = UnityEngine.Random.Range(0, a.Length);
+            Item.Value = a.GetValue(randomIndex);
+            index.Value = randomIndex;
             // The input array is passed on unchanged so the chain can keep using it.
             outArray.Value = inArray.Value;
             ActivateTrigger("Get Item");

@@ -25,19 +25,19 @@ namespace Unify {
 		[EntryTrigger("Play")]
 		public void Play()
 		{
-			_do(0);
+			PlayOrStop(0);
 		}
 
 		[EntryTrigger("Stop")]
 		public void stop()
 		{
-			_do(2);
+			PlayOrStop(2);
 		}
 
 		/// <summary>
-		/// w of 0 plays the clip and any other value stops it.
+		/// mode 0 plays the clip and any other value stops it.
 		/// </summary>
-		private void _do(int w)
+		private void PlayOrStop(int mode)
 		{
 			Animation _animation = (Animation)animation.Value;
 
@@ -54,7 +54,7 @@ namespace Unify {
 			// The Clip object wins. The name input is used only when no clip is given.
 			String _clipName = (_clip == null) ? (string)clipname.Value : _clip.name;
 
-			if (w==0)
+			if (mode==0)
 			{
 				_animation.Play(_clipName);
 			}

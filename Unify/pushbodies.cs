@@ -22,7 +22,7 @@ namespace Unify
         #endregion
 
         [MonoBehaviourEvent(MonoBehaviourEventType.OnControllerColliderHit)]
-        void OnControllerColliderHit(params object[] _hit)
+        void OnControllerColliderHit(params object[] args)
         {
 
             // The first output fires on every contact, before any check. Error then holds the
@@ -30,7 +30,7 @@ namespace Unify
             ActivateTrigger();
 
             // The event delivers the ControllerColliderHit as the first argument.
-            ControllerColliderHit hit = (ControllerColliderHit)_hit[0];
+            ControllerColliderHit hit = (ControllerColliderHit)args[0];
             Rigidbody body = hit.collider.attachedRigidbody;
 
             // no rigidbody
