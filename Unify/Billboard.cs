@@ -33,38 +33,38 @@ namespace Unify
         public void Culc()
         {
             // The input array is passed to the output even when it is then rejected.
-            Transform[] TransformArrayVar = _target.Value as Transform[];
-            out_targets.Value = (Transform[])TransformArrayVar;
+            Transform[] targets = _target.Value as Transform[];
+            out_targets.Value = targets;
 
-            if ( TransformArrayVar == null || TransformArrayVar.Length==0 ) {
+            if ( targets == null || targets.Length==0 ) {
                 error.Value = "Targets is null";
                 ActivateTrigger( "Error" );
                 return;
             }
 
-            Transform TransformVar =( Transform )_cam.Value;
+            Transform cam =( Transform )_cam.Value;
             // With no Camera given, the main camera is used.
-            if ( TransformVar == null ) {
-                TransformVar = Camera.main.transform;
+            if ( cam == null ) {
+                cam = Camera.main.transform;
             }
 
-            Vector3 WorldUp = ( Vector3 )_up.Value;
+            Vector3 worldUp = ( Vector3 )_up.Value;
 
-            out_cam.Value = TransformVar;
+            out_cam.Value = cam;
 
             int i = -1;
             // Next fires once per target, so each iteration sees out_target set to that element.
             StackOff();
-            foreach ( Transform Target in TransformArrayVar ) {
+            foreach ( Transform target in targets ) {
                 i++;
                 // A null entry only records the message; the rest are still turned and Error is
                 // not fired.
-                if ( Target == null ) {
+                if ( target == null ) {
                     error.Value = "Targets[" + i + "] is null";
                 }
                 else {
-                    Target.LookAt( TransformVar.position, WorldUp );
-                    out_target.Value = Target;
+                    target.LookAt( cam.position, worldUp );
+                    out_target.Value = target;
                     ActivateTrigger("Next");
                 }
             }

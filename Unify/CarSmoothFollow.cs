@@ -76,15 +76,15 @@ namespace Unify {
 		[EntryTrigger("Controll")]
 		void LateUpdate()
 		{
-			Transform _cam = _camera.Value as Transform;
-			Transform _tar = _target.Value as Transform;
+			Transform cam = _camera.Value as Transform;
+			Transform target = _target.Value as Transform;
 			
-			if (_cam == null)
+			if (cam == null)
 			{
 				_camera.Value = Camera.main.transform;
-				_cam = _camera.Value as Transform;
+				cam = _camera.Value as Transform;
 			}
-			if (_tar == null)
+			if (target == null)
 			{
 				// With no Target, Error fires and the camera is left untouched.
 				error.Value = "Target is null";
@@ -96,17 +96,17 @@ namespace Unify {
 			{
 				// Lerping makes the followed point trail the target. A higher damping makes it
 				// trail less.
-				usedTarget = Vector3.Lerp(usedTarget, _tar.position, (float)_lerpTargetDamping.Value*Time.deltaTime);
+				usedTarget = Vector3.Lerp(usedTarget, target.position, (float)_lerpTargetDamping.Value*Time.deltaTime);
 			}
 			else
 			{
-				usedTarget = _tar.position;
+				usedTarget = target.position;
 			}
 
 			wantedHeight = usedTarget.y + (float)_height.Value;
-			currentHeight = _cam.position.y;
-			wantedRotationAngle = _tar.eulerAngles.y;
-			currentRotationAngle = _cam.eulerAngles.y;
+			currentHeight = cam.position.y;
+			wantedRotationAngle = target.eulerAngles.y;
+			currentRotationAngle = cam.eulerAngles.y;
 
 			// Free Rotation keeps the camera's own yaw. Otherwise yaw eases to the target's over
 			// Rotation Snap Time, and yVelocity carries between calls.
@@ -123,8 +123,8 @@ namespace Unify {
 			usedDistance = Mathf.SmoothDamp(usedDistance, (float)_distance.Value + (((Rigidbody)_parentRigidbody.Value).velocity.magnitude * (float)_distanceMultiplier.Value), ref zVelocity, (float)_distanceSnapTime.Value);
 			// The offset is rotated by yaw only, so target pitch and roll never tilt it.
 			wantedPosition += Quaternion.Euler(0, currentRotationAngle, 0)*new Vector3(0, 0, -usedDistance);
-			_cam.position = wantedPosition;
-			_cam.LookAt(usedTarget + lookAtVector);
+			cam.position = wantedPosition;
+			cam.LookAt(usedTarget + lookAtVector);
 			ActivateTrigger();
 		}
 		

@@ -56,21 +56,21 @@ namespace Unify
         /// </summary>
         public override void Awake()
         {
-            Transform TransformVar = ( Transform )_target.Value;
-            if ( TransformVar == null ) {
+            Transform target = ( Transform )_target.Value;
+            if ( target == null ) {
                 error.Value = "Target is null";
                 ActivateTrigger( "Error" );
                 return;
             }
-            originalRotation = TransformVar.localRotation;
+            originalRotation = target.localRotation;
         }
 
         [EntryTrigger( title: "Do" )]
         public void mouseLook()
         {
-            Transform TransformVar = ( Transform )_target.Value;
+            Transform target = ( Transform )_target.Value;
 
-            if ( TransformVar == null ) {
+            if ( target == null ) {
                 error.Value = "Target is null";
                 ActivateTrigger( "Error" );
                 return;
@@ -100,20 +100,20 @@ namespace Unify
                 Quaternion yQuaternion = Quaternion.AngleAxis(rotationY, Vector3.left);
 
                 // Yaw is applied before pitch so the pitch axis follows the turned heading.
-                resultRot.Value = TransformVar.localRotation = originalRotation * xQuaternion * yQuaternion;
+                resultRot.Value = target.localRotation = originalRotation * xQuaternion * yQuaternion;
             }
             else if ( axes == RotationAxes.MouseX ) {
                 rotationX += input.x * sensitivity.x;
                 rotationX = math.ClampAngle(rotationX, minimum.x, maximum.x );
                 Quaternion xQuaternion = Quaternion.AngleAxis(rotationX, Vector3.up);
-                resultRot.Value = TransformVar.localRotation = originalRotation * xQuaternion;
+                resultRot.Value = target.localRotation = originalRotation * xQuaternion;
             }
             else {
                 rotationY += input.y * sensitivity.y;
                 rotationY = math.ClampAngle(rotationY, minimum.y, maximum.y);
 
                 Quaternion yQuaternion = Quaternion.AngleAxis(rotationY, Vector3.left);
-                resultRot.Value = TransformVar.localRotation = originalRotation * yQuaternion;
+                resultRot.Value = target.localRotation = originalRotation * yQuaternion;
             }
             ActivateTrigger( "Exit" );
         }

@@ -49,13 +49,13 @@ namespace Unify
 		
 		public override void Awake ()
 		{
-			Transform temp = (Transform)_target.Value;
-			if(temp==null)
+			Transform target = (Transform)_target.Value;
+			if(target==null)
 			{
 				ActivateTrigger("Error");
 				return;
 			}
-			originalRotation = temp.localRotation;
+			originalRotation = target.localRotation;
 		}
 		
 		

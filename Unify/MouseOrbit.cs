@@ -74,7 +74,7 @@ namespace Unify
             }
 
             Transform target = _target.Value as Transform,
-            target2 = _target2.Value as Transform;
+            cam = _target2.Value as Transform;
             Vector2 sens = (Vector2)_sens.Value;
             Vector2 limit = (Vector2)_limit.Value;
             Vector3 dist = (Vector3)_dist.Value;
@@ -100,10 +100,10 @@ namespace Unify
 
             Vector3 position = rotation * dist + target.position;
 
-            outRot.Value = target2.rotation = rotation;
-            outPos.Value = target2.position = position;
+            outRot.Value = cam.rotation = rotation;
+            outPos.Value = cam.position = position;
             outTarget.Value = target;
-            outTarget2.Value = target2;
+            outTarget2.Value = cam;
             ActivateTrigger("Exit");
         }
 

@@ -37,7 +37,7 @@ namespace Unify
 				Transform looker = this.looker.Value as Transform;
 				
 				float wantedRotationAngle = target.eulerAngles.y;
-				float persentWantedHeight = target.position.y +  (float)height.Value;
+				float wantedHeight = target.position.y +  (float)height.Value;
 				float presentRotationAngle = looker.eulerAngles.y;
 				// Yaw is damped with LerpAngle, so 350 to 10 turns through 20 degrees rather than
 				// 340. Each damping value times deltaTime is the fraction closed per call: 3 at 60
@@ -48,7 +48,7 @@ namespace Unify
 				presentRotationAngle = Mathf.LerpAngle (presentRotationAngle, wantedRotationAngle, (float)rotationDamping.Value * Time.deltaTime);
 	
 				// Damp the height
-				presentHeight = Mathf.Lerp (presentHeight, persentWantedHeight, (float)heightDamping.Value * Time.deltaTime);
+				presentHeight = Mathf.Lerp (presentHeight, wantedHeight, (float)heightDamping.Value * Time.deltaTime);
 	
 				// Convert the angle into a rotation
 				Quaternion currentRotation = Quaternion.Euler (0, presentRotationAngle, 0);

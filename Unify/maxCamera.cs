@@ -87,51 +87,51 @@ namespace Unify {
 		/// </summary>
 		public void Init()
 		{
-			Transform _t = _target.Value as Transform;
-			Transform _c = _camera.Value as Transform;
-			float _d = (float) _distance.Value;
+			Transform target = _target.Value as Transform;
+			Transform cam = _camera.Value as Transform;
+			float distance = (float) _distance.Value;
 
-			if (_c == null)
+			if (cam == null)
 			{
-				_c = Camera.main.transform;
-				_camera.Value = _c;
+				cam = Camera.main.transform;
+				_camera.Value = cam;
 			}
-			if (_t == null)
+			if (target == null)
 			{
-				GameObject _go = new GameObject("Cam Target");
-				_go.transform.position = _c.position + (_c.forward * _d);
-				_t = _go.transform;
-				_target.Value = _t;
+				GameObject targetObject = new GameObject("Cam Target");
+				targetObject.transform.position = cam.position + (cam.forward * distance);
+				target = targetObject.transform;
+				_target.Value = target;
 			}
-			_d = Vector3.Distance(_c.position, _t.position);
-			currentDistance = _d;
-			desiredDistance = _d;
-			_distance.Value = _d;
-			position = _c.position;
-			rotation = _c.rotation;
-			currentRotation = _c.rotation;
-			desiredRotation = _c.rotation;
+			distance = Vector3.Distance(cam.position, target.position);
+			currentDistance = distance;
+			desiredDistance = distance;
+			_distance.Value = distance;
+			position = cam.position;
+			rotation = cam.rotation;
+			currentRotation = cam.rotation;
+			desiredRotation = cam.rotation;
 			// Vector3.Angle is unsigned, so both angles start in 0..180.
-			xDeg = Vector3.Angle(Vector3.right, _c.right);
-			yDeg = Vector3.Angle(Vector3.up, _c.up);
+			xDeg = Vector3.Angle(Vector3.right, cam.right);
+			yDeg = Vector3.Angle(Vector3.up, cam.up);
 		}
 
 		[EntryTrigger("Do")]
 		public void Move()
 		{
 			error.Value = "start";
-			Transform _c = _camera.Value as Transform;
-			Transform _t = _target.Value as Transform;
-			Vector3 _pos = (Vector3) _targetOffset.Value;
-			Vector3 _targetToFucosV = (Vector3) _targetToFucos.Value;
-			float _d = (float) _distance.Value;
-			Vector2 _distLimit = (Vector2) _distanceLimit.Value;
-			Vector2 _s = (Vector2) _Speed.Value;
-			Vector2 _y = (Vector2) _yLimit.Value;
-			int _zR = (int) _zoomRate.Value;
-			float _pSpeed = (float) _panSpeed.Value;
-			float _fSpeed = (float) _flySpeed.Value;
-			float _zDamp = (float) _zoomDampening.Value;
+			Transform cam = _camera.Value as Transform;
+			Transform target = _target.Value as Transform;
+			Vector3 offset = (Vector3) _targetOffset.Value;
+			Vector3 focusPoint = (Vector3) _targetToFucos.Value;
+			float distance = (float) _distance.Value;
+			Vector2 distanceLimit = (Vector2) _distanceLimit.Value;
+			Vector2 sensitivity = (Vector2) _Speed.Value;
+			Vector2 yLimit = (Vector2) _yLimit.Value;
+			int zoomRate = (int) _zoomRate.Value;
+			float panSpeed = (float) _panSpeed.Value;
+			float flySpeed = (float) _flySpeed.Value;
+			float zoomDamping = (float) _zoomDampening.Value;
 			
 			error.Value = "nothing";
 			
@@ -141,21 +141,21 @@ namespace Unify {
 			{
 				// The step is proportional to the distance. With rate 40, Mouse Y 1 and deltaTime
 				// 0.02, it removes 0.1 of the distance that frame.
-				desiredDistance -= (Input.GetAxis("Mouse Y")*Time.deltaTime) * _zR * .125f * Mathf.Abs(desiredDistance);
+				desiredDistance -= (Input.GetAxis("Mouse Y")*Time.deltaTime) * zoomRate * .125f * Mathf.Abs(desiredDistance);
 				error.Value = "Zooming";
 			}
 			else if (Input.GetMouseButton(2) && Input.GetKey(KeyCode.LeftAlt))
 			{
 				// With the default sensitivity of 200, one unit of mouse axis turns 4 degrees.
-				xDeg += Input.GetAxis("Mouse X") * _s.x * 0.02f;
-				yDeg -= Input.GetAxis("Mouse Y") * _s.y * 0.02f;
-				yDeg = math.ClampAngle(yDeg, _y.x, _y.y);
+				xDeg += Input.GetAxis("Mouse X") * sensitivity.x * 0.02f;
+				yDeg -= Input.GetAxis("Mouse Y") * sensitivity.y * 0.02f;
+				yDeg = math.ClampAngle(yDeg, yLimit.x, yLimit.y);
 				desiredRotation = Quaternion.Euler(yDeg, xDeg, 0);
-				currentRotation = _c.rotation;
+				currentRotation = cam.rotation;
 				// With Zoom Damp 5 at 0.02 s per frame, the camera moves 10% of the way to the
 				// desired rotation.
-				rotation = Quaternion.Lerp(currentRotation, desiredRotation, Time.deltaTime * _zDamp);
-				_c.rotation = rotation;
+				rotation = Quaternion.Lerp(currentRotation, desiredRotation, Time.deltaTime * zoomDamping);
+				cam.rotation = rotation;
 				error.Value = "Rotating";
 			}
 			else if (Input.GetMouseButton(2) && !Input.GetKey(KeyCode.LeftShift))
@@ -163,63 +163,63 @@ namespace Unify {
 				focus = false;
 				// Copying the camera rotation makes the local Translate pan along the camera's
 				// right axis.
-				_t.rotation = _c.rotation;
-				_t.Translate(Vector3.right * -Input.GetAxis("Mouse X") * _pSpeed);
-				_t.Translate((_c.up * -Input.GetAxis("Mouse Y") * _pSpeed), Space.World);
+				target.rotation = cam.rotation;
+				target.Translate(Vector3.right * -Input.GetAxis("Mouse X") * panSpeed);
+				target.Translate((cam.up * -Input.GetAxis("Mouse Y") * panSpeed), Space.World);
 				error.Value = "Draging";
 			}
 			else if (Input.GetMouseButton(1) && !Input.GetKey(KeyCode.LeftShift))
 			{
 				focus = false;
-				_t.rotation = _c.rotation;
-				_t.Translate(Vector3.forward * Input.GetAxis("Vertical") * _fSpeed);
-				_t.Translate(Vector3.right * Input.GetAxis("Horizontal") * _fSpeed);
-				if (Input.GetKey("e")) _t.Translate(_c.up * _fSpeed, Space.World);
-				if (Input.GetKey("q")) _t.Translate(_c.up * -_fSpeed, Space.World);
-				xDeg += Input.GetAxis("Mouse X") * _s.x * 0.02f;
-				yDeg -= Input.GetAxis("Mouse Y") * _s.y * 0.02f;
-				yDeg = math.ClampAngle(yDeg, _y.x, _y.y);
+				target.rotation = cam.rotation;
+				target.Translate(Vector3.forward * Input.GetAxis("Vertical") * flySpeed);
+				target.Translate(Vector3.right * Input.GetAxis("Horizontal") * flySpeed);
+				if (Input.GetKey("e")) target.Translate(cam.up * flySpeed, Space.World);
+				if (Input.GetKey("q")) target.Translate(cam.up * -flySpeed, Space.World);
+				xDeg += Input.GetAxis("Mouse X") * sensitivity.x * 0.02f;
+				yDeg -= Input.GetAxis("Mouse Y") * sensitivity.y * 0.02f;
+				yDeg = math.ClampAngle(yDeg, yLimit.x, yLimit.y);
 				desiredRotation = Quaternion.Euler(yDeg, xDeg, 0);
-				currentRotation = _c.rotation;
-				rotation = Quaternion.Lerp(currentRotation, desiredRotation, Time.deltaTime * _zDamp);
+				currentRotation = cam.rotation;
+				rotation = Quaternion.Lerp(currentRotation, desiredRotation, Time.deltaTime * zoomDamping);
 				// The Target is parented to the camera while it turns so it swings with the view,
 				// then released.
-				_t.parent = _c;
-				_c.rotation = rotation;
-				_t.parent = null;
+				target.parent = cam;
+				cam.rotation = rotation;
+				target.parent = null;
 				error.Value = "Rotating";
 				error.Value = "Flying";
 			}
 			// Wheel zoom applies every frame whatever branch ran. The result is clamped to
 			// Distance Limit, with x as the minimum and y as the maximum.
-			desiredDistance -= (Input.GetAxis("Mouse ScrollWheel")*Time.deltaTime) * _zR * Mathf.Abs(desiredDistance);
-			desiredDistance = Mathf.Clamp(desiredDistance, _distLimit.x, _distLimit.y);
-			currentDistance = Mathf.Lerp(currentDistance, desiredDistance, Time.deltaTime*_zDamp);
+			desiredDistance -= (Input.GetAxis("Mouse ScrollWheel")*Time.deltaTime) * zoomRate * Mathf.Abs(desiredDistance);
+			desiredDistance = Mathf.Clamp(desiredDistance, distanceLimit.x, distanceLimit.y);
+			currentDistance = Mathf.Lerp(currentDistance, desiredDistance, Time.deltaTime*zoomDamping);
 			error.Value = "Zooming";
 			// Shift+MMB casts against Layer1 and replaces Move To on a hit. Focus is set even on a
 			// miss, heading for the previous Move To.
 			if (Input.GetMouseButtonDown(2) && Input.GetKey(KeyCode.LeftShift)) {
-				Ray mray = _c.camera.ScreenPointToRay (Input.mousePosition);
+				Ray ray = cam.camera.ScreenPointToRay (Input.mousePosition);
 				RaycastHit hitInfo = new RaycastHit ();
-				if (Physics.Raycast (mray, out hitInfo, Mathf.Infinity, (LayerMask)_targetTolayer.Value)) {
-					_targetToFucos.Value = (Vector3)hitInfo.point;
-					_targetToFucosV = hitInfo.point;
+				if (Physics.Raycast (ray, out hitInfo, Mathf.Infinity, (LayerMask)_targetTolayer.Value)) {
+					_targetToFucos.Value = hitInfo.point;
+					focusPoint = hitInfo.point;
 				}
 				focus = true;
 			}
 			if (focus) {
-				error.Value = "Focusing On "+_targetToFucosV;
-				_t.position = Vector3.Lerp(_t.position, _targetToFucosV, Time.deltaTime * (float) _targetToSpeed.Value);
+				error.Value = "Focusing On "+focusPoint;
+				target.position = Vector3.Lerp(target.position, focusPoint, Time.deltaTime * (float) _targetToSpeed.Value);
 				// Focus clears only when the positions compare equal. Pan and Fly also clear it.
-				if (_t.position == _targetToFucosV) {
+				if (target.position == focusPoint) {
 						focus = false;
 				}
 			}
 
 			// The camera sits currentDistance behind the Target along the rotation's forward,
 			// shifted back by Target Offset.
-			position = _t.position - (rotation * Vector3.forward * currentDistance + _pos);
-			_c.position = position;
+			position = target.position - (rotation * Vector3.forward * currentDistance + offset);
+			cam.position = position;
 			error.Value = "Done";
 			ActivateTrigger("Moved");
 		}
