@@ -68,9 +68,9 @@ namespace Unify
         {
             outCharacter.Value = ctrl.Value;
 
-            CharacterController ctrlVar = ctrl.Value as CharacterController;
+            CharacterController controller = ctrl.Value as CharacterController;
 
-            if ( ctrlVar == null ) {
+            if ( controller == null ) {
                 error.Value = "CharacterController is null";
                 ActivateTrigger( "Error" );
                 return;
@@ -78,7 +78,7 @@ namespace Unify
 
             // Horizontal control is recomputed only on the ground, or in the air when Controll In
             // Air is set; otherwise the last moveDirection carries on as momentum.
-            if ( ctrlVar.isGrounded || (bool)ctrlinair.Value ) {
+            if ( controller.isGrounded || (bool)ctrlinair.Value ) {
                 targetDirection = ( Vector3 ) moveDir.Value;
                 // Vertical input is dropped so moveDir only steers on the ground plane;
                 // verticalSpeed alone drives height.
@@ -112,12 +112,12 @@ namespace Unify
 
             // Horizontal and vertical speeds are summed and scaled once by deltaTime, so both are
             // in units per second.
-            ctrlVar.Move( ( moveDirection + ( Vector3.up * verticalSpeed ) ) * Time.deltaTime );
+            controller.Move( ( moveDirection + ( Vector3.up * verticalSpeed ) ) * Time.deltaTime );
 
             // LookRotation needs a non-zero vector, so a zero face direction keeps the current
             // rotation.
             if ( faceDirection != Vector3.zero ) {
-                ctrlVar.transform.rotation = Quaternion.Lerp( ctrlVar.transform.rotation, Quaternion.LookRotation( faceDirection ), Time.deltaTime * (float)rotSpeed.Value  );
+                controller.transform.rotation = Quaternion.Lerp( controller.transform.rotation, Quaternion.LookRotation( faceDirection ), Time.deltaTime * (float)rotSpeed.Value  );
             }
 
             outFallSpeed.Value = verticalSpeed;

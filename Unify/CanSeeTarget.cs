@@ -54,16 +54,16 @@ namespace Unify
             }
 
             bool hit = false;
-            RaycastHit rh = new RaycastHit();
+            RaycastHit hitInfo = new RaycastHit();
             // Both ends are raised by Height (1.5 units up by default), so the line runs above the
             // feet. Only the first collider crossed counts.
-            if (Physics.Linecast(from.position + height, to.position + height, out rh))
+            if (Physics.Linecast(from.position + height, to.position + height, out hitInfo))
             {
                 // The line is only visible in the Scene view.
-                Debug.DrawLine(from.position + height, rh.point);
+                Debug.DrawLine(from.position + height, hitInfo.point);
                 // This is true only when the first hit resolves to To itself. An obstacle gives
                 // False, and so does a child collider of To that has no Rigidbody on To.
-                if (hit = rh.transform == to)
+                if (hit = hitInfo.transform == to)
                 {
                     error.Value = "Yes, this is the Target( not a error )";
                     result.Value = true;

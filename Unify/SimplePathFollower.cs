@@ -63,16 +63,16 @@ namespace Unify
                 return;
             }
             Vector3[] path = (Vector3[])_path.Value;
-            bool islop = (bool)_loop.Value;
+            bool loop = (bool)_loop.Value;
             // With Loop on, running past the end wraps to index 0 and fires Complete. The same
             // call then moves toward the first point.
-            if (curPoint >= path.Length && islop == true)
+            if (curPoint >= path.Length && loop == true)
             {
                 curPoint = 0;
                 ActivateTrigger("Complete");
                 if (path.Length == 0) return;
             }
-            else if (curPoint >= path.Length && islop == false)
+            else if (curPoint >= path.Length && loop == false)
             {
                 ActivateTrigger("Complete");
                 return;
