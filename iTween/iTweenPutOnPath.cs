@@ -1,5 +1,3 @@
-using System;
-
 using Obvobex.Vizio.Runtime;
 
 using UnityEngine;
@@ -25,7 +23,7 @@ public class iTweenPutOnPath : LogicBlock
 GameObject temp_target = target.Value as GameObject; 
 if (temp_target == null) 
 { 
-	error.Value =  "target is null"  as String;
+	error.Value = "target is null";
 	ActivateTrigger("Error");
 	return; 
 } 
@@ -38,7 +36,7 @@ if (temp_target == null)
 
         	// Clearing the message before Out means a message from an earlier failed run does not
         	// linger.
-        	error.Value =  ""  as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }

@@ -1,5 +1,3 @@
-using System;
-
 using Obvobex.Vizio.Runtime;
 
 using UnityEngine;
@@ -24,7 +22,7 @@ public class iTweenPutOnPath2 : LogicBlock
 GameObject temp_target = target.Value as GameObject; 
 if (temp_target == null) 
 { 
-	error.Value =  "target is null"  as String;
+	error.Value = "target is null";
 	ActivateTrigger("Error");
 	return; 
 } 
@@ -36,7 +34,7 @@ if (temp_target == null)
 		
 
         	// Reset the message so a failure from an earlier run is not reported alongside Out.
-        	error.Value =  ""  as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }

@@ -1,5 +1,3 @@
-using System;
-
 using Obvobex.Vizio.Runtime;
 
 using UnityEngine;
@@ -25,7 +23,7 @@ public class iTweenPutOnPath3 : LogicBlock
 Transform temp_target = target.Value as Transform; 
 if (temp_target == null) 
 { 
-	error.Value =  "target is null"  as String;
+	error.Value = "target is null";
 	ActivateTrigger("Error");
 	return; 
 } 
@@ -37,7 +35,7 @@ if (temp_target == null)
 		
 
         	// Clearing the message keeps a failure from an earlier run from being read after Out.
-        	error.Value =  ""  as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }

@@ -1,5 +1,3 @@
-using System;
-
 using Obvobex.Vizio.Runtime;
 
 using UnityEngine;
@@ -24,7 +22,7 @@ public class iTweenPutOnPath4 : LogicBlock
 Transform temp_target = target.Value as Transform; 
 if (temp_target == null) 
 { 
-	error.Value =  "target is null"  as String;
+	error.Value = "target is null";
 	ActivateTrigger("Error");
 	return; 
 } 
@@ -35,7 +33,7 @@ if (temp_target == null)
 		
 
         	// Reset the message so it only ever describes the current run.
-        	error.Value =  ""  as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }

@@ -1,5 +1,3 @@
-using System;
-
 using Obvobex.Vizio.Runtime;
 
 using UnityEngine;
@@ -22,7 +20,7 @@ public class iTweenResume : LogicBlock
 GameObject temp_target = target.Value as GameObject; 
 if (temp_target == null) 
 { 
-	error.Value =  "target is null"  as String;
+	error.Value = "target is null";
 	ActivateTrigger("Error");
 	return; 
 } 
@@ -32,7 +30,7 @@ if (temp_target == null)
 		
 
         	// Clear any earlier message before reporting success.
-        	error.Value =  ""  as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }

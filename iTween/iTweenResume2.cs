@@ -1,5 +1,3 @@
-using System;
-
 using Obvobex.Vizio.Runtime;
 
 using UnityEngine;
@@ -23,7 +21,7 @@ public class iTweenResume2 : LogicBlock
 GameObject temp_target = target.Value as GameObject; 
 if (temp_target == null) 
 { 
-	error.Value =  "target is null"  as String;
+	error.Value = "target is null";
 	ActivateTrigger("Error");
 	return; 
 } 
@@ -35,7 +33,7 @@ if (temp_target == null)
 		
 
         	// Clearing the message before Out keeps an earlier error from showing.
-        	error.Value =  ""  as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }

@@ -25,7 +25,7 @@ public class iTweenResume3 : LogicBlock
 GameObject temp_target = target.Value as GameObject; 
 if (temp_target == null) 
 { 
-	error.Value =  "target is null"  as String;
+	error.Value = "target is null";
 	ActivateTrigger("Error");
 	return; 
 } 
@@ -37,7 +37,7 @@ if (temp_target == null)
 		
 
         	// Reset so the message matches this run.
-        	error.Value =  ""  as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }

@@ -23,7 +23,7 @@ public class iTweenResume4 : LogicBlock
 GameObject temp_target = target.Value as GameObject; 
 if (temp_target == null) 
 { 
-	error.Value =  "target is null"  as String;
+	error.Value = "target is null";
 	ActivateTrigger("Error");
 	return; 
 } 
@@ -35,7 +35,7 @@ if (temp_target == null)
 		
 
         	// Clear any earlier error before firing Out.
-        	error.Value =  ""  as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }

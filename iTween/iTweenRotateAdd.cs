@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -23,7 +22,7 @@ public class iTweenRotateAdd : LogicBlock
         		GameObject temp_target = target.Value as GameObject;
 		if (temp_target == null) 
 		{ 
-		error.Value = "target is null" as String;
+		error.Value = "target is null";
 		ActivateTrigger("Error");
 		return; 
 		}
@@ -44,7 +43,7 @@ public class iTweenRotateAdd : LogicBlock
 		
 		
 
-        	error.Value = "" as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }

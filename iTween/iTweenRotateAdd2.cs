@@ -1,5 +1,3 @@
-using System;
-
 using Obvobex.Vizio.Runtime;
 
 using UnityEngine;
@@ -23,7 +21,7 @@ public class iTweenRotateAdd2 : LogicBlock
         		GameObject temp_target = target.Value as GameObject; 
 		if (temp_target == null) 
 		{ 
-		error.Value = "target is null" as String;
+		error.Value = "target is null";
 		ActivateTrigger("Error");
 		return; 
 		} 
@@ -35,7 +33,7 @@ public class iTweenRotateAdd2 : LogicBlock
 		
 
         	// Reset the message before Out.
-        	error.Value = "" as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }

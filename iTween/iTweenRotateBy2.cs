@@ -1,5 +1,3 @@
-using System;
-
 using Obvobex.Vizio.Runtime;
 
 using UnityEngine;
@@ -24,7 +22,7 @@ public class iTweenRotateBy2 : LogicBlock
         		GameObject temp_target = target.Value as GameObject; 
 		if (temp_target == null) 
 		{ 
-		error.Value = "target is null" as String;
+		error.Value = "target is null";
 		ActivateTrigger("Error");
 		return; 
 		} 
@@ -35,7 +33,7 @@ public class iTweenRotateBy2 : LogicBlock
 		
 
         	// Clear any earlier error before firing Out.
-        	error.Value = "" as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }

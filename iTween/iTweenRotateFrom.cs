@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -24,7 +23,7 @@ public class iTweenRotateFrom : LogicBlock
         		GameObject temp_target = target.Value as GameObject;
 		if (temp_target == null) 
 		{ 
-		error.Value = "target is null" as String;
+		error.Value = "target is null";
 		ActivateTrigger("Error");
 		return; 
 		}
@@ -42,7 +41,7 @@ public class iTweenRotateFrom : LogicBlock
 		
 		
 
-        	error.Value = "" as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }
