@@ -31,10 +31,10 @@ public class iTweenColorFrom : LogicBlock
 	[EntryTrigger("In")]
 	public  void In()
 	{
-		GameObject obj = target.Value as GameObject;
+		GameObject targetObject = target.Value as GameObject;
 		// The "as" cast yields null for a missing value and for a value that is not a GameObject,
 		// and both take the Error path without calling iTween.
-		if (obj == null)
+		if (targetObject == null)
 		{
 			error.Value = "target is null";
 			ActivateTrigger("Error");

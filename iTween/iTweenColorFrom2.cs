@@ -28,9 +28,9 @@ public class iTweenColorFrom2 : LogicBlock
 	[EntryTrigger("In")]
 	public  void In()
 	{
-		GameObject obj = target.Value as GameObject;
+		GameObject targetObject = target.Value as GameObject;
 		// Only the target is checked here; color and time are not validated before the call.
-		if (obj == null)
+		if (targetObject == null)
 		{
 			error.Value = "target is null";
 			ActivateTrigger("Error");

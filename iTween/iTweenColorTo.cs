@@ -27,10 +27,10 @@ public class iTweenColorTo : LogicBlock
 	[EntryTrigger("In")]
 	public  void In()
 	{
-		GameObject obj = target.Value as GameObject;
+		GameObject targetObject = target.Value as GameObject;
 		// Fails through the Error trigger when the input is empty or holds a non-GameObject, since
 		// "as" returns null in both cases.
-		if (obj == null)
+		if (targetObject == null)
 		{
 			error.Value = "target is null";
 			ActivateTrigger("Error");

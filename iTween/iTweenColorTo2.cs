@@ -27,9 +27,9 @@ public class iTweenColorTo2 : LogicBlock
 	[EntryTrigger("In")]
 	public  void In()
 	{
-		GameObject obj = target.Value as GameObject;
+		GameObject targetObject = target.Value as GameObject;
 		// A missing target takes the Error path and no tween is started.
-		if (obj == null)
+		if (targetObject == null)
 		{
 			error.Value = "target is null";
 			ActivateTrigger("Error");

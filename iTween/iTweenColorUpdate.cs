@@ -26,9 +26,9 @@ public class iTweenColorUpdate : LogicBlock
 	[EntryTrigger("In")]
 	public  void In()
 	{
-		GameObject obj = target.Value as GameObject;
+		GameObject targetObject = target.Value as GameObject;
 		// Null or non-GameObject input goes to Error without touching iTween.
-		if (obj == null)
+		if (targetObject == null)
 		{
 			error.Value = "target is null";
 			ActivateTrigger("Error");

@@ -26,8 +26,8 @@ public class iTweenFadeFrom : LogicBlock
 	{
 		// The "as" cast yields null both for a missing value and for a non-GameObject value, so
 		// both go to Error.
-		GameObject val = target.Value as GameObject;
-		if (val == null)
+		GameObject targetObject = target.Value as GameObject;
+		if (targetObject == null)
 		{
 			// The message is set before Error fires so handlers can read it.
 			error.Value = "target is null";
@@ -97,8 +97,8 @@ public class iTweenFadeFrom2 : LogicBlock
 	public void In()
 	{
 		// A non-GameObject target is treated the same as null.
-		GameObject val = target.Value as GameObject;
-		if (val == null)
+		GameObject targetObject = target.Value as GameObject;
+		if (targetObject == null)
 		{
 			error.Value = "target is null";
 			ActivateTrigger("Error");

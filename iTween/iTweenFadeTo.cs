@@ -24,8 +24,8 @@ public class iTweenFadeTo : LogicBlock
 	public void In()
 	{
 		// Null and wrong-typed targets both fail this check and take the Error path.
-		GameObject val = target.Value as GameObject;
-		if (val == null)
+		GameObject targetObject = target.Value as GameObject;
+		if (targetObject == null)
 		{
 			error.Value = "target is null";
 			ActivateTrigger("Error");
@@ -91,8 +91,8 @@ public class iTweenFadeTo2 : LogicBlock
 	[EntryTrigger("In")]
 	public void In()
 	{
-		GameObject val = target.Value as GameObject;
-		if (val == null)
+		GameObject targetObject = target.Value as GameObject;
+		if (targetObject == null)
 		{
 			error.Value = "target is null";
 			ActivateTrigger("Error");

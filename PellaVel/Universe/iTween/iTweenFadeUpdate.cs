@@ -31,11 +31,11 @@ namespace PellaVel.Universe.iTween
         [Obvobex.Vizio.Runtime.EntryTrigger("In")]
         public void In()
         {
-            GameObject obj = target.Value as GameObject;
+            GameObject targetObject = target.Value as GameObject;
 
             // An empty input or a value that is not a GameObject makes the cast null. Both end
             // here, and iTween is never called.
-            if (obj == null)
+            if (targetObject == null)
             {
                 error.Value = "target is null";
                 ActivateTrigger("Error");

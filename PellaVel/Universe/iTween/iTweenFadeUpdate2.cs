@@ -24,9 +24,9 @@ namespace PellaVel.Universe.iTween
         public void In()
         {
             // A null or non-GameObject target ends on the Error trigger.
-            GameObject obj = target.Value as GameObject;
+            GameObject targetObject = target.Value as GameObject;
 
-            if (obj == null)
+            if (targetObject == null)
             {
                 error.Value = "target is null";
                 ActivateTrigger("Error");

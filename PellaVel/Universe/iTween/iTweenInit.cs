@@ -22,11 +22,11 @@ namespace PellaVel.Universe.iTween
         [Obvobex.Vizio.Runtime.EntryTrigger("In")]
         public void In()
         {
-            GameObject obj = target.Value as GameObject;
+            GameObject targetObject = target.Value as GameObject;
 
             // Covers both an unset input and a value of another type, because the "as" cast gives
             // null for both.
-            if (obj == null)
+            if (targetObject == null)
             {
                 error.Value = "target is null";
                 ActivateTrigger("Error");

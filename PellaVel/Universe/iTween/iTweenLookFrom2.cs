@@ -29,9 +29,9 @@ namespace PellaVel.Universe.iTween
         {
             // An unset target or one of the wrong type gives null, which leads to the Error
             // trigger.
-            GameObject obj = target.Value as GameObject;
+            GameObject targetObject = target.Value as GameObject;
 
-            if (obj == null)
+            if (targetObject == null)
             {
                 error.Value = "target is null";
                 ActivateTrigger("Error");

@@ -30,10 +30,10 @@ namespace PellaVel.Universe.iTween
         [Obvobex.Vizio.Runtime.EntryTrigger("In")]
         public void In()
         {
-            GameObject obj = target.Value as GameObject;
+            GameObject targetObject = target.Value as GameObject;
 
             // A missing or wrong-typed target takes the Error path, and no tween starts.
-            if (obj == null)
+            if (targetObject == null)
             {
                 error.Value = "target is null";
                 ActivateTrigger("Error");

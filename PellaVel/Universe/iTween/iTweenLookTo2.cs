@@ -28,9 +28,9 @@ namespace PellaVel.Universe.iTween
         public void In()
         {
             // A null input and a non-GameObject value both give null here, and both lead to Error.
-            GameObject obj = target.Value as GameObject;
+            GameObject targetObject = target.Value as GameObject;
 
-            if (obj == null)
+            if (targetObject == null)
             {
                 error.Value = "target is null";
                 ActivateTrigger("Error");

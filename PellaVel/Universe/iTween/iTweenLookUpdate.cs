@@ -27,10 +27,10 @@ namespace PellaVel.Universe.iTween
         [Obvobex.Vizio.Runtime.EntryTrigger("In")]
         public void In()
         {
-            GameObject obj = target.Value as GameObject;
+            GameObject targetObject = target.Value as GameObject;
 
             // The Error path for an unset or wrong-typed target. iTween is not called.
-            if (obj == null)
+            if (targetObject == null)
             {
                 error.Value = "target is null";
                 ActivateTrigger("Error");

@@ -28,9 +28,9 @@ namespace PellaVel.Universe.iTween
         public void In()
         {
             // A missing or wrong-typed target goes to Error, and iTween is not called.
-            GameObject obj = target.Value as GameObject;
+            GameObject targetObject = target.Value as GameObject;
 
-            if (obj == null)
+            if (targetObject == null)
             {
                 error.Value = "target is null";
                 ActivateTrigger("Error");

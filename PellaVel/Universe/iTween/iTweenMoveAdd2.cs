@@ -28,9 +28,9 @@ namespace PellaVel.Universe.iTween
         public void In()
         {
             // An unset input or a value of another type gives null, and the block reports Error.
-            GameObject obj = target.Value as GameObject;
+            GameObject targetObject = target.Value as GameObject;
 
-            if (obj == null)
+            if (targetObject == null)
             {
                 error.Value = "target is null";
                 ActivateTrigger("Error");

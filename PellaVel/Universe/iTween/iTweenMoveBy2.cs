@@ -27,9 +27,9 @@ namespace PellaVel.Universe.iTween
         public void In()
         {
             // Both an empty input and a wrong type end up null here and take the Error path.
-            GameObject obj = target.Value as GameObject;
+            GameObject targetObject = target.Value as GameObject;
 
-            if (obj == null)
+            if (targetObject == null)
             {
                 error.Value = "target is null";
                 ActivateTrigger("Error");
