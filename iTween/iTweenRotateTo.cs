@@ -70,12 +70,12 @@ public class iTweenRotateTo : LogicBlock
         // Clearing first keeps repeated calls from adding the same variable twice, which would
         // make Add throw in In.
         _parametres.Clear();
-        foreach (Variable var in this.variables)
+        foreach (Variable item in this.variables)
         {
             // Variables named "error" or "target" are skipped; everything else is sent to iTween.
-            if (var.Name != "error" && var.Name != "target")
+            if (item.Name != "error" && item.Name != "target")
             {
-                _parametres.Add(var);
+                _parametres.Add(item);
             }
         }
     }

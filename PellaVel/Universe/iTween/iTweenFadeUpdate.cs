@@ -46,11 +46,11 @@ namespace PellaVel.Universe.iTween
             // moment.
             Hashtable parametres = new Hashtable();
 
-            foreach (Variable var in _parametres)
+            foreach (Variable item in _parametres)
             {
                 // Each input's Name becomes the option key. Hashtable.Add throws on a duplicate
                 // key, so two forwarded inputs with the same name would fail here.
-                parametres.Add(var.Name, var.Value);
+                parametres.Add(item.Name, item.Value);
             }
 
             global::iTween.FadeUpdate(target.Value as GameObject, parametres);
@@ -78,10 +78,10 @@ namespace PellaVel.Universe.iTween
         public void Refresh()
         {
             _parametres.Clear();
-            foreach (Variable var in variables)
+            foreach (Variable item in variables)
             {
-                if (var.Name != "error" && var.Name != "target")
-                    _parametres.Add(var);
+                if (item.Name != "error" && item.Name != "target")
+                    _parametres.Add(item);
             }
         }
     }

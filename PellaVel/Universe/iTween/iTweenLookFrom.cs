@@ -45,11 +45,11 @@ namespace PellaVel.Universe.iTween
             // between calls.
             Hashtable parametres = new Hashtable();
 
-            foreach (Variable var in _parametres)
+            foreach (Variable item in _parametres)
             {
                 // Keys are the input names as they stand. A repeated name makes Hashtable.Add
                 // throw, and then neither Out nor Error fires.
-                parametres.Add(var.Name, var.Value);
+                parametres.Add(item.Name, item.Value);
             }
 
             global::iTween.LookFrom(target.Value as GameObject, parametres);
@@ -77,10 +77,10 @@ namespace PellaVel.Universe.iTween
         public void Refresh()
         {
             _parametres.Clear();
-            foreach (Variable var in variables)
+            foreach (Variable item in variables)
             {
-                if (var.Name != "error" && var.Name != "target")
-                    _parametres.Add(var);
+                if (item.Name != "error" && item.Name != "target")
+                    _parametres.Add(item);
             }
         }
     }

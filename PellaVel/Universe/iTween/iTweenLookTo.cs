@@ -43,11 +43,11 @@ namespace PellaVel.Universe.iTween
             // Rebuilt on every call from the current input values.
             Hashtable parametres = new Hashtable();
 
-            foreach (Variable var in _parametres)
+            foreach (Variable item in _parametres)
             {
                 // The input Name is the option key. A duplicate name throws from Hashtable.Add,
                 // before iTween is called.
-                parametres.Add(var.Name, var.Value);
+                parametres.Add(item.Name, item.Value);
             }
 
             global::iTween.LookTo(target.Value as GameObject, parametres);
@@ -75,10 +75,10 @@ namespace PellaVel.Universe.iTween
         public void Refresh()
         {
             _parametres.Clear();
-            foreach (Variable var in variables)
+            foreach (Variable item in variables)
             {
-                if (var.Name != "error" && var.Name != "target")
-                    _parametres.Add(var);
+                if (item.Name != "error" && item.Name != "target")
+                    _parametres.Add(item);
             }
         }
     }

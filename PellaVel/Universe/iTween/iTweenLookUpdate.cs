@@ -40,10 +40,10 @@ namespace PellaVel.Universe.iTween
             // A new table on each trigger, so values are read as they are when In runs.
             Hashtable parametres = new Hashtable();
 
-            foreach (Variable var in _parametres)
+            foreach (Variable item in _parametres)
             {
                 // Each input name becomes a key. Two inputs with one name make Add throw.
-                parametres.Add(var.Name, var.Value);
+                parametres.Add(item.Name, item.Value);
             }
 
             global::iTween.LookUpdate(target.Value as GameObject, parametres);
@@ -71,10 +71,10 @@ namespace PellaVel.Universe.iTween
         public void Refresh()
         {
             _parametres.Clear();
-            foreach (Variable var in variables)
+            foreach (Variable item in variables)
             {
-                if (var.Name != "error" && var.Name != "target")
-                    _parametres.Add(var);
+                if (item.Name != "error" && item.Name != "target")
+                    _parametres.Add(item);
             }
         }
     }

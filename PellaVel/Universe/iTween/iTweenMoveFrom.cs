@@ -40,11 +40,11 @@ namespace PellaVel.Universe.iTween
             // Rebuilt per call, so each trigger uses the current input values.
             Hashtable parametres = new Hashtable();
 
-            foreach (Variable var in _parametres)
+            foreach (Variable item in _parametres)
             {
                 // Input names are the keys. Two inputs sharing a name make Add throw, before
                 // MoveFrom.
-                parametres.Add(var.Name, var.Value);
+                parametres.Add(item.Name, item.Value);
             }
 
             global::iTween.MoveFrom(target.Value as GameObject, parametres);
@@ -71,10 +71,10 @@ namespace PellaVel.Universe.iTween
         public void Refresh()
         {
             _parametres.Clear();
-            foreach (Variable var in variables)
+            foreach (Variable item in variables)
             {
-                if (var.Name != "error" && var.Name != "target")
-                    _parametres.Add(var);
+                if (item.Name != "error" && item.Name != "target")
+                    _parametres.Add(item);
             }
         }
     }
