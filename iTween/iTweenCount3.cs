@@ -11,7 +11,7 @@ using Obvobex.Vizio.Runtime;
 public class iTweenCount3 : LogicBlock
 {
 	/// <summary>
-	/// Cast directly, with no null check as in the colour blocks, so a missing target reaches
+	/// Cast directly, without the null check of the colour blocks, so a missing target reaches
 	/// iTween.Count unchanged.
 	/// </summary>
 	[Parameter(VariableType.Input, typeof(GameObject), Name = "target")]
