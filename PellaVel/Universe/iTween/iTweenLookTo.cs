@@ -30,10 +30,10 @@ namespace PellaVel.Universe.iTween
         [Obvobex.Vizio.Runtime.EntryTrigger("In")]
         public void In()
         {
-            GameObject obj = target.Value as GameObject;
+            GameObject targetObject = target.Value as GameObject;
 
             // A missing or wrong-typed target takes the Error path, and no tween starts.
-            if (obj == null)
+            if (targetObject == null)
             {
                 error.Value = "target is null";
                 ActivateTrigger("Error");
@@ -43,11 +43,11 @@ namespace PellaVel.Universe.iTween
             // Rebuilt on every call from the current input values.
             Hashtable parametres = new Hashtable();
 
-            foreach (Variable var in _parametres)
+            foreach (Variable item in _parametres)
             {
                 // The input Name is the option key. A duplicate name throws from Hashtable.Add,
                 // before iTween is called.
-                parametres.Add(var.Name, var.Value);
+                parametres.Add(item.Name, item.Value);
             }
 
             global::iTween.LookTo(target.Value as GameObject, parametres);
@@ -75,10 +75,10 @@ namespace PellaVel.Universe.iTween
         public void Refresh()
         {
             _parametres.Clear();
-            foreach (Variable var in variables)
+            foreach (Variable item in variables)
             {
-                if (var.Name != "error" && var.Name != "target")
-                    _parametres.Add(var);
+                if (item.Name != "error" && item.Name != "target")
+                    _parametres.Add(item);
             }
         }
     }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -7,12 +6,12 @@ using Obvobex.Vizio.Runtime;
 using UnityEngine;
 
 /// <summary>
-/// The rotation jumps at once and then eases back to where it started. Every variable except target
-/// and error becomes a named option.
+/// Every variable except target and error becomes a named option. Going by the description, an
+/// amount of (0, 0.25, 0) turns 90 degrees about y.
 /// </summary>
-[VisualLogicBlockAttribute("iTween.RotateFrom", "iTween", ParentName = "iTweenRotate")]
-[VisualLogicBlockDescriptionAttribute(@"Instantly changes a GameObject`s Euler angles in degrees then returns it to it`s starting rotation over time. FULL customization options.")]
-public class iTweenRotateFrom : LogicBlock
+[VisualLogicBlockAttribute("iTween.RotateBy", "iTween", ParentName = "iTweenRotate")]
+[VisualLogicBlockDescriptionAttribute(@"Multiplies supplied values by 360 and rotates a GameObject by calculated amount over time. FULL customization options.")]
+public class iTweenRotateBy : LogicBlock
 {
     [ParameterAttribute(VariableType.Input, typeof(GameObject), Name = "target")]  public Variable target;
 
@@ -20,29 +19,30 @@ public class iTweenRotateFrom : LogicBlock
 
     [EntryTriggerAttribute("In")]   public void In()
     {
-        		// A missing, mistyped or destroyed target gives null here.
+        		// Null covers a missing, mistyped or destroyed target.
         		GameObject temp_target = target.Value as GameObject;
 		if (temp_target == null) 
 		{ 
-		error.Value = "target is null" as String;
+		error.Value = "target is null";
 		ActivateTrigger("Error");
 		return; 
 		}
 		
-        		// Built anew on each run so options from an earlier run do not leak in.
+        		// A fresh table on each run keeps options from an earlier run out.
         		Hashtable table = new Hashtable();
 		
 		foreach (Variable item in _parametres)
 		{
-		// Keys are variable names. A duplicate name makes Hashtable.Add throw.
+		// Hashtable.Add throws if two variables share a name.
 		table.Add(item.Name, item.Value);
 		}
 		
-		iTween.RotateFrom((GameObject)target.Value,table);
+		// Option names and types are checked only by the library.
+		iTween.RotateBy((GameObject)target.Value, table);
 		
 		
 
-        	error.Value = "" as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }
@@ -53,7 +53,7 @@ public class iTweenRotateFrom : LogicBlock
         RegisterOutputTrigger("Error");
     }
     /// <summary>
-    /// Empty until Awake runs Refresh.
+    /// Stays empty until Awake calls Refresh.
     /// </summary>
     List<Variable> _parametres = new List<Variable>();
 
@@ -63,7 +63,7 @@ public class iTweenRotateFrom : LogicBlock
     }
 
     /// <summary>
-    /// Rebuilds the option list. Call it again after variables change.
+    /// Rerun this after variables change, or later runs will send the old set of options.
     /// </summary>
     public void Refresh()
     {

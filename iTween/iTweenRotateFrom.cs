@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -7,11 +6,12 @@ using Obvobex.Vizio.Runtime;
 using UnityEngine;
 
 /// <summary>
-/// Passes every variable except target and error to the library as a named option.
+/// The rotation jumps at once and then eases back to where it started. Every variable except target
+/// and error becomes a named option.
 /// </summary>
-[VisualLogicBlockAttribute("iTween.RotateAdd", "iTween", ParentName = "iTweenRotate")]
-[VisualLogicBlockDescriptionAttribute(@"Adds supplied Euler angles in degrees to a GameObject`s rotation over time. FULL customization options.")]
-public class iTweenRotateAdd : LogicBlock
+[VisualLogicBlockAttribute("iTween.RotateFrom", "iTween", ParentName = "iTweenRotate")]
+[VisualLogicBlockDescriptionAttribute(@"Instantly changes a GameObject`s Euler angles in degrees then returns it to it`s starting rotation over time. FULL customization options.")]
+public class iTweenRotateFrom : LogicBlock
 {
     [ParameterAttribute(VariableType.Input, typeof(GameObject), Name = "target")]  public Variable target;
 
@@ -19,32 +19,29 @@ public class iTweenRotateAdd : LogicBlock
 
     [EntryTriggerAttribute("In")]   public void In()
     {
-        		// Null covers a missing, mistyped or destroyed target.
+        		// A missing, mistyped or destroyed target gives null here.
         		GameObject temp_target = target.Value as GameObject;
 		if (temp_target == null) 
 		{ 
-		error.Value = "target is null" as String;
+		error.Value = "target is null";
 		ActivateTrigger("Error");
 		return; 
 		}
 		
-        		// A new table is built on every run, so an option cleared from the block does not
-        		// carry over.
+        		// Built anew on each run so options from an earlier run do not leak in.
         		Hashtable table = new Hashtable();
 		
 		foreach (Variable item in _parametres)
 		{
-		// Keys are variable names. Hashtable.Add throws on a duplicate name.
+		// Keys are variable names. A duplicate name makes Hashtable.Add throw.
 		table.Add(item.Name, item.Value);
 		}
 		
-		// The option values are passed as they are. Their types and names are checked only by the
-		// library.
-		iTween.RotateAdd((GameObject)target.Value,table);
+		iTween.RotateFrom((GameObject)target.Value,table);
 		
 		
 
-        	error.Value = "" as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }
@@ -55,7 +52,7 @@ public class iTweenRotateAdd : LogicBlock
         RegisterOutputTrigger("Error");
     }
     /// <summary>
-    /// Filled by Refresh. It is empty until Awake runs, and then no options are sent.
+    /// Empty until Awake runs Refresh.
     /// </summary>
     List<Variable> _parametres = new List<Variable>();
 
@@ -65,8 +62,7 @@ public class iTweenRotateAdd : LogicBlock
     }
 
     /// <summary>
-    /// Call this again if variables are added or removed after Awake. Otherwise the option list
-    /// stays stale.
+    /// Rebuilds the option list. Call it again after variables change.
     /// </summary>
     public void Refresh()
     {

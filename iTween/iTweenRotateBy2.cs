@@ -1,15 +1,14 @@
-using System;
-
 using Obvobex.Vizio.Runtime;
 
 using UnityEngine;
 
 /// <summary>
-/// Takes only amount and time, so the option table is not built.
+/// Takes only amount and time. Going by the description, an amount of 1 means one full 360 degree
+/// turn on that axis.
 /// </summary>
-[VisualLogicBlockAttribute("iTween.RotateAdd", "iTween", ParentName = "iTweenRotate")]
-[VisualLogicBlockDescriptionAttribute(@"Adds supplied Euler angles in degrees to a GameObject`s rotation over time. MINIMUM customization options.")]
-public class iTweenRotateAdd2 : LogicBlock
+[VisualLogicBlockAttribute("iTween.RotateBy", "iTween", ParentName = "iTweenRotate")]
+[VisualLogicBlockDescriptionAttribute(@"Multiplies supplied values by 360 and rotates a GameObject by calculated amount over time. MINIMUM customization options.")]
+public class iTweenRotateBy2 : LogicBlock
 {
     [ParameterAttribute(VariableType.Input, typeof(GameObject), Name = "target")]  public Variable target;
     [ParameterAttribute(VariableType.Input, typeof(Vector3), Name = "amount")]  public Variable amount;
@@ -23,19 +22,18 @@ public class iTweenRotateAdd2 : LogicBlock
         		GameObject temp_target = target.Value as GameObject; 
 		if (temp_target == null) 
 		{ 
-		error.Value = "target is null" as String;
+		error.Value = "target is null";
 		ActivateTrigger("Error");
 		return; 
 		} 
 		
-		// Amount and time are unboxed without checks. A wrong type throws here, and no trigger
-		// fires.
-		iTween.RotateAdd((GameObject)target.Value,(Vector3)amount.Value,(float)time.Value);
+		// Amount and time are unboxed unchecked. A mistyped value throws before any trigger fires.
+		iTween.RotateBy((GameObject)target.Value,(Vector3)amount.Value,(float)time.Value);
 		
 		
 
-        	// Reset the message before Out.
-        	error.Value = "" as String;
+        	// Clear any earlier error before firing Out.
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }

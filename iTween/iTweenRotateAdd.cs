@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -7,12 +6,11 @@ using Obvobex.Vizio.Runtime;
 using UnityEngine;
 
 /// <summary>
-/// Every variable except target and error becomes a named option. Going by the description, an
-/// amount of (0, 0.25, 0) turns 90 degrees about y.
+/// Passes every variable except target and error to the library as a named option.
 /// </summary>
-[VisualLogicBlockAttribute("iTween.RotateBy", "iTween", ParentName = "iTweenRotate")]
-[VisualLogicBlockDescriptionAttribute(@"Multiplies supplied values by 360 and rotates a GameObject by calculated amount over time. FULL customization options.")]
-public class iTweenRotateBy : LogicBlock
+[VisualLogicBlockAttribute("iTween.RotateAdd", "iTween", ParentName = "iTweenRotate")]
+[VisualLogicBlockDescriptionAttribute(@"Adds supplied Euler angles in degrees to a GameObject`s rotation over time. FULL customization options.")]
+public class iTweenRotateAdd : LogicBlock
 {
     [ParameterAttribute(VariableType.Input, typeof(GameObject), Name = "target")]  public Variable target;
 
@@ -24,26 +22,28 @@ public class iTweenRotateBy : LogicBlock
         		GameObject temp_target = target.Value as GameObject;
 		if (temp_target == null) 
 		{ 
-		error.Value = "target is null" as String;
+		error.Value = "target is null";
 		ActivateTrigger("Error");
 		return; 
 		}
 		
-        		// A fresh table on each run keeps options from an earlier run out.
+        		// A new table is built on every run, so an option cleared from the block does not
+        		// carry over.
         		Hashtable table = new Hashtable();
 		
 		foreach (Variable item in _parametres)
 		{
-		// Hashtable.Add throws if two variables share a name.
+		// Keys are variable names. Hashtable.Add throws on a duplicate name.
 		table.Add(item.Name, item.Value);
 		}
 		
-		// Option names and types are checked only by the library.
-		iTween.RotateBy((GameObject)target.Value, table);
+		// The option values are passed as they are. Their types and names are checked only by the
+		// library.
+		iTween.RotateAdd((GameObject)target.Value,table);
 		
 		
 
-        	error.Value = "" as String;
+        	error.Value = "";
 		
         ActivateTrigger("Out");
     }
@@ -54,7 +54,7 @@ public class iTweenRotateBy : LogicBlock
         RegisterOutputTrigger("Error");
     }
     /// <summary>
-    /// Stays empty until Awake calls Refresh.
+    /// Filled by Refresh. It is empty until Awake runs, and then no options are sent.
     /// </summary>
     List<Variable> _parametres = new List<Variable>();
 
@@ -64,7 +64,8 @@ public class iTweenRotateBy : LogicBlock
     }
 
     /// <summary>
-    /// Rerun this after variables change, or later runs will send the old set of options.
+    /// Call this again if variables are added or removed after Awake. Otherwise the option list
+    /// stays stale.
     /// </summary>
     public void Refresh()
     {
