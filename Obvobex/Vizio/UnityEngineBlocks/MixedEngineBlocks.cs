@@ -363,10 +363,10 @@ namespace Obvobex.Vizio.UnityEngineBlocks {
 		[ EntryTrigger ]
 		public void In() {
 			// The "as" cast gives null both for an empty input and for a value of another type, so
-			// both take the Error path. Because i is typed GameObject, the comparison uses Unity's
+			// both take the Error path. Because instance is typed GameObject, the comparison uses Unity's
 			// overloaded equality, which also treats a destroyed object as null.
-			GameObject i=GameObjectIn.Value as GameObject;
-			if (i==null) {
+			GameObject instance=GameObjectIn.Value as GameObject;
+			if (instance==null) {
 				errorMessage.Value="GameObject Instance is NULL";
 				ActivateTrigger("Error");
 				// Returning here skips SetActive and every output, so valueOut and result keep
@@ -375,9 +375,9 @@ namespace Obvobex.Vizio.UnityEngineBlocks {
             }
             // If valueIn does not hold a boxed bool, this cast throws after the null check has
             // passed, and neither trigger fires.
-            i.SetActive( ( bool ) this.valueIn.Value );
+            instance.SetActive( ( bool ) this.valueIn.Value );
 			valueOut.Value = valueIn.Value;
-            result.Value = i;
+            result.Value = instance;
 			ActivateTrigger();
 		}
 	}
@@ -432,22 +432,22 @@ namespace Obvobex.Vizio.UnityEngineBlocks {
 		/// </summary>
 		[ EntryTrigger ]
 		public void In() {
-			bool b=true;
-			AudioSource a=AudioSourceIn.Value as AudioSource;
-			bool t=(a != null);
-			// Because a is typed AudioSource, Unity's equality also counts a destroyed component
-			// as null. b is always true, so exactly one of Error or Exit fires on each call.
-			if (!t) {
+			bool check=true;
+			AudioSource source=AudioSourceIn.Value as AudioSource;
+			bool found=(source != null);
+			// Because source is typed AudioSource, Unity's equality also counts a destroyed component
+			// as null. check is always true, so exactly one of Error or Exit fires on each call.
+			if (!found) {
 				// The message is written before Error fires, so blocks on that path can read it. A
 				// later successful call leaves this text in place.
 				errorMessage.Value="AudioSource is NULL";
 				ActivateTrigger("Error");
 				
-			} else if ( t == b ) {
+			} else if ( found == check ) {
 				// Volume runs from 0 (silent) to 1 (full). The volume input is not passed on as an
 				// output; only the AudioSource is.
-				a.volume = ( float ) this.volumeIn.Value;
-				AudioSourceOut.Value = a;
+				source.volume = ( float ) this.volumeIn.Value;
+				AudioSourceOut.Value = source;
 				ActivateTrigger();
 			}
 		}
@@ -503,18 +503,18 @@ namespace Obvobex.Vizio.UnityEngineBlocks {
 		/// </summary>
 		[ EntryTrigger ]
 		public void In() {
-			bool b=true;
-			GUIText a=GUITextIn.Value as GUIText;
-			bool t=(a != null);
-			if (!t) {
+			bool check=true;
+			GUIText guiText=GUITextIn.Value as GUIText;
+			bool found=(guiText != null);
+			if (!found) {
 				errorMessage.Value="GUIText is NULL";
 				ActivateTrigger("Error");
 				
-			} else if ( t == b ) {
+			} else if ( found == check ) {
 				// A fontSize of 0 makes the GUIText use its font's default size. The int unboxing
 				// throws if the input holds another numeric type, such as a boxed float.
-				a.fontSize = ( int ) this.fontSizeIn.Value;
-				GUITextOut.Value = a;
+				guiText.fontSize = ( int ) this.fontSizeIn.Value;
+				GUITextOut.Value = guiText;
 				ActivateTrigger();
 			}
 		}
@@ -570,18 +570,18 @@ namespace Obvobex.Vizio.UnityEngineBlocks {
 		/// </summary>
 		[ EntryTrigger ]
 		public void In() {
-			bool b=true;
-			GUITexture a=GUITextureIn.Value as GUITexture;
-			bool t=(a != null);
-			if (!t) {
+			bool check=true;
+			GUITexture guiTexture=GUITextureIn.Value as GUITexture;
+			bool found=(guiTexture != null);
+			if (!found) {
 				errorMessage.Value="GUITexture is NULL";
 				ActivateTrigger("Error");
 				
-			} else if ( t == b ) {
+			} else if ( found == check ) {
 				// Only the GUITexture is checked. A null texture passes the reference cast and is
 				// assigned as it stands.
-				a.texture = ( Texture ) this.textureIn.Value;
-				GUITextureOut.Value = a;
+				guiTexture.texture = ( Texture ) this.textureIn.Value;
+				GUITextureOut.Value = guiTexture;
 				ActivateTrigger();
 			}
 		}
@@ -715,17 +715,17 @@ namespace Obvobex.Vizio.UnityEngineBlocks {
 		/// </summary>
 		[ EntryTrigger ]
 		public void In() {
-			bool b=true;
-			GameObject a=GameObjectIn.Value as GameObject;
-			bool t=(a!=null);
-			if (!t) {
+			bool check=true;
+			GameObject gameObject=GameObjectIn.Value as GameObject;
+			bool found=(gameObject!=null);
+			if (!found) {
 				errorMessage.Value="GameObject is NULL";
 				ActivateTrigger("Error");
 						
-			} else if (t==b){
+			} else if (found==check){
 				// A GameObject without a Rigidbody yields null here and still leaves through Exit.
 				// Only a missing, destroyed or mistyped GameObject reaches Error.
-				rigidbodyOut.Value = a.rigidbody;
+				rigidbodyOut.Value = gameObject.rigidbody;
 				ActivateTrigger();
 			}
 		}
@@ -813,16 +813,16 @@ namespace Obvobex.Vizio.UnityEngineBlocks {
         /// </summary>
 		[ EntryTrigger ]
 		public void In() {
-			AudioSource i=AudioSourceIn.Value as AudioSource;
-			if (i==null) {
+			AudioSource instance=AudioSourceIn.Value as AudioSource;
+			if (instance==null) {
 				errorMessage.Value="AudioSource Instance is NULL";
 				ActivateTrigger("Error");
 				return;
             }
-            i.Stop();
+            instance.Stop();
             // result is the same instance that was stopped, passed on so later blocks can use it
             // without wiring the input again.
-            result.Value = i;
+            result.Value = instance;
 			ActivateTrigger();
 		}
 	}
