@@ -59,15 +59,15 @@ public class DoubleClick : LogicBlock
             // While clicks stays 2, fine grows by deltaTime each frame. Power is fine × 100,
             // capped at 100, so holding 0.5 s gives 50.
             fine = inizio + Time.deltaTime;
-            int aa = Mathf.RoundToInt(Mathf.Min(fine * 100f, 100f));
-            PlayerPrefs.SetInt("potenza", aa);
+            int potenza = Mathf.RoundToInt(Mathf.Min(fine * 100f, 100f));
+            PlayerPrefs.SetInt("potenza", potenza);
             inizio = fine;
             // Release ends the charge, and count and saved power return to 0.
             if (((Input.GetMouseButtonUp(0)) == true))
             { clicks = 0;
                 inizio = 0;
                 fine = 0;
-                aa = 0;
+                potenza = 0;
                 PlayerPrefs.SetInt("potenza", 0); }
               
         }

@@ -26,19 +26,19 @@ namespace Obvobex.Vizio.UnityEngineBlocks
 		[EntryTrigger]
 		public void In()
 		{
-			bool galassia_boolean = true;
+			bool check = true;
 			Camera camera = CameraIn.Value as Camera;
 			
 		// A null or non-Camera input sets the message and fires Error, and the culling mask is
 		// left unchanged.
-		bool galassia_comparison = camera != null ;
+		bool found = camera != null ;
 		
-		if(!galassia_comparison)
+		if(!found)
 		{
 			this.errorMessage.Value = "Camera is NULL";
 			ActivateTrigger("Error");
 		} else
-		if(galassia_comparison == galassia_boolean)
+		if(found == check)
 		{
 			// cullingMask is a layer bitmask: 1 << 8 draws only layer 8, -1 draws every layer, 0
 			// draws nothing.

@@ -29,18 +29,18 @@ namespace Obvobex.Vizio.UnityEngineBlocks {
         [EntryTrigger]
         public void In() {
             const bool SUCCESS = true;
-            var val = ObjectIn.Value as Object;
+            var instance = ObjectIn.Value as Object;
             // The "as" cast gives null both for a missing object and for a value of another type,
             // so both go to "Error".
-            var success = val != null;
+            var success = instance != null;
             if( success == false ) {
                 errorMessage.Value = "Object is NULL";
                 base.ActivateTrigger("Error");
                 return;
             }
             if( success == SUCCESS ) {
-                val.name = (string)(nameIn.Value);
-                ObjectOut.Value = val;
+                instance.name = (string)(nameIn.Value);
+                ObjectOut.Value = instance;
                 base.ActivateTrigger();
             }
         }

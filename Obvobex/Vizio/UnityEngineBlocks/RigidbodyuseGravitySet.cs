@@ -38,9 +38,9 @@ namespace Obvobex.Vizio.UnityEngineBlocks
 
             // A wrongly typed input becomes null here and is reported as "Rigidbody is NULL", not
             // as a type error.
-            Rigidbody obj0 = RigidbodyIn.Value as Rigidbody;
+            Rigidbody rigidbody = RigidbodyIn.Value as Rigidbody;
 
-            bool validity = obj0 != null;
+            bool validity = rigidbody != null;
 
             // The error path leaves RigidbodyOut unset, so it keeps whatever it held before.
             if (!validity) 
@@ -52,9 +52,9 @@ namespace Obvobex.Vizio.UnityEngineBlocks
             else if (validity == truth)
             {
                 // The new setting shows up in physics from the next simulation step, not at once.
-                obj0.useGravity = ((bool)useGravityIn.Value);
+                rigidbody.useGravity = ((bool)useGravityIn.Value);
 
-                RigidbodyOut.Value = obj0;
+                RigidbodyOut.Value = rigidbody;
                 
                 ActivateTrigger();
             }                       

@@ -39,9 +39,9 @@ namespace Obvobex.Vizio.UnityEngineBlocks
 
             // The as-cast turns a missing or wrongly typed input into null, so both cases go to
             // the error branch.
-            SkinnedMeshRenderer obj0 = SkinnedMeshRendererIn.Value as SkinnedMeshRenderer;
+            SkinnedMeshRenderer renderer = SkinnedMeshRendererIn.Value as SkinnedMeshRenderer;
 
-            bool validity = obj0 != null;
+            bool validity = renderer != null;
 
             // Only the error path writes the message, so after a success it keeps any earlier
             // value.
@@ -55,9 +55,9 @@ namespace Obvobex.Vizio.UnityEngineBlocks
             {
                 // Reading or writing .material works on an instance of the renderer's material,
                 // not the shared asset.
-                obj0.material = ((Material)materialIn.Value);
+                renderer.material = ((Material)materialIn.Value);
 
-                SkinnedMeshRendererOut.Value = obj0;
+                SkinnedMeshRendererOut.Value = renderer;
                 
                 // Success fires the default trigger; this block never fires custom triggers.
                 ActivateTrigger();
