@@ -32,7 +32,7 @@ namespace Obvobex.Vizio.UnityEngineBlocks
 		public void In()
 		{
 			// Set up parameters
-			System.Object target = objIn.Value as System.Object;
+			System.Object target = objIn.Value;
 			// The value must be a bool. Unboxing null or another type throws before anything is
 			// destroyed. Passing true lets assets themselves be deleted, not only scene instances.
 			System.Boolean allowDestroyingAssets = (System.Boolean)allowDestroyingAssetsIn.Value;

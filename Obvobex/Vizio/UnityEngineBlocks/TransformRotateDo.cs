@@ -48,7 +48,7 @@ namespace Obvobex.Vizio.UnityEngineBlocks
                 eulerAnglesOut .Value =  (Vector3) eulerAnglesIn.Value;
                 // Passes the same Transform on so further Transform blocks can chain without
                 // rewiring the input.
-                result .Value =  (Transform) instance;
+                result .Value =  instance;
                 ActivateTrigger();
             }
         }

@@ -41,7 +41,7 @@ namespace Obvobex.Vizio.UnityEngineBlocks
             else if ( instExists == true)
             {
                 // World-space position, not localPosition.
-                positionOut .Value =  (Vector3) instance.position;
+                positionOut .Value =  instance.position;
                 ActivateTrigger();
             }
         }

@@ -44,7 +44,7 @@ namespace Obvobex.Vizio.UnityEngineBlocks
                  // quaternion resets the object to world axes.
                  instance.rotation = (Quaternion) rotationIn.Value;
                 // The same instance is output for chaining; no copy is made.
-                TransformOut .Value =  (Transform) instance;
+                TransformOut .Value =  instance;
                 ActivateTrigger();
             }
         }
